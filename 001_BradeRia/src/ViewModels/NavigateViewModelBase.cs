@@ -1,0 +1,26 @@
+using BradeRia.Models;
+using System;
+using System.Collections.Generic;
+
+namespace BradeRia.ViewModels
+{
+    /// <summary>
+    /// Pages shown by the main window; NavigatePreviousView is where Previous goes, and null means
+    /// home.
+    /// </summary>
+    public abstract class NavigateViewModelBase : ViewModelBase
+    {
+        public abstract string TitleText { get; set; }
+        public abstract NavigateViewModelBase NavigatePreviousView { get; set; }
+    }
+    public abstract class PageViewModelBase : ViewModelBase
+    {
+        /// <summary>
+        /// Public callbacks assigned by the owner; null until assigned.
+        /// </summary>
+        public Action<DeviceSettingDto.CommandItem> AddOrDeleteCommandItem;
+        public Action<DeviceSettingDto.CommandItem> UndoCommandItem;
+        public abstract void LoadXmlSetting(DeviceDetails device);
+        public abstract void InitSetting(IEnumerable<DeviceSettingDto.CommandItem> dcmds, IEnumerable<DeviceSettingDto.CommandItem> cs);
+    }
+}

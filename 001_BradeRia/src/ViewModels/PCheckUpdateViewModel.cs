@@ -1,0 +1,202 @@
+using Avalonia.Controls;
+using Avalonia.Controls.ApplicationLifetimes;
+using Avalonia.Interactivity;
+using Avalonia.Media.Imaging;
+using Avalonia.Platform.Storage;
+using Avalonia.Threading;
+using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.Mvvm.Messaging;
+using BradeRia.Helpers;
+using BradeRia.Helpers.Extensions;
+using BradeRia.Helpers.Messages;
+using BradeRia.Models.BaseConfigs;
+using BradeRia.Models.BatchUpdateViewDto;
+using BradeRia.Models.ControlDto;
+using MsBox.Avalonia.Enums;
+using SkiaSharp;
+using System;
+using System.IO;
+using System.Net.Http;
+using System.Text.Json;
+using System.Threading.Tasks;
+using ReactiveUI;
+using DynamicData;
+using System.Reactive.Linq;
+using Avalonia.Media;
+using Avalonia.Layout;
+using System.Collections.Generic;
+using Avalonia.Data.Converters;
+
+
+namespace BradeRia.ViewModels;
+public partial class PCheckUpdateViewModel : ReactiveObject
+{
+    const string appSoftwareDownload = "https://api.vendor-updates.example/api/upgrade.download/appSoftwareDownload";
+    private readonly DownloadConfig Dlc;
+    private readonly GlobalVariable Gv;
+    private readonly IMessenger Im;
+    public bool _loading = false;
+    private HttpClient _client;
+    private string _UpdateText;
+    private bool _IsEnabledUpdateButtom;
+    private UpdateButtomState _updateButtom;
+    public string CurrentText { get => "ID_STRING_CURRENT".GetLanguage(Gv) + " " + GlobalData.Config.Version; }
+    public UpdateButtomState UpdateButtom
+    {
+        get => _updateButtom;
+        set
+        {
+            if (_updateButtom != value)
+            {
+                _updateButtom = value;
+                UpdateText = $"ID_STRING_UPDATE_{value}".GetLanguage(Gv);
+                IsEnabledUpdateButtom = value == UpdateButtomState.None;
+                this.RaisePropertyChanged(nameof(UpdateContext));
+            }
+        }
+    }
+    public string UpdateText { get => _UpdateText; set => this.RaiseAndSetIfChanged(ref _UpdateText, value); }
+
+    public bool IsEnabledUpdateButtom { get => _IsEnabledUpdateButtom; set => this.RaiseAndSetIfChanged(ref _IsEnabledUpdateButtom, value); }
+    string updownPackagePath;
+    public string UpdateContext => UpdateButtom is UpdateButtomState.NEWVERSION or UpdateButtomState.INSTALL ? CheckData?.refresh_point_msg : "";
+    private Data CheckData { get => _CheckData; set => this.RaiseAndSetIfChanged(ref _CheckData, value); }
+    private Data _CheckData;
+    public bool Loading
+    {
+        get => _loading;
+        set => this.RaiseAndSetIfChanged(ref _loading, value);
+    }
+    public PCheckUpdateViewModel(DownloadConfig downloadConfig, GlobalVariable globalVariable, IMessenger messenger)
+    {
+        Im = messenger;
+        Gv = globalVariable;
+        Dlc = downloadConfig;
+        _client = new HttpClient();
+        UpdateButtom = UpdateButtomState.CHECKUPDATE;
+    }
+    [RelayCommand]
+    private async Task UpgradeNow()
+    {
+        switch (UpdateButtom)
+        {
+            case UpdateButtomState.CHECKUPDATE:
+                await GetNewPackage();
+                break;
+            case UpdateButtomState.NEWVERSION:
+                await UpdownPackage();
+                break;
+            case UpdateButtomState.INSTALL:
+                await InstallPackage();
+                break;
+        }
+    }
+    private async Task GetNewPackage()
+    {
+        var body = new Dictionary<string, string>() { { "type", "1" }, { "language", "zh-cn" }, { "app_type", "1" }, { "app_package_name", GlobalData.ApplicationName } };
+        var content = new FormUrlEncodedContent(body);
+        var resp = await _client.PostAsync(appSoftwareDownload, content);
+        if (!resp.IsSuccessStatusCode)
+        {
+            await Im.Send(new ShowMessageBoxMessage
+            {
+                Title = "ID_STRING_TIPS".GetLanguage(Gv),
+                Message = "ID_STRING_UPDATE_INFO_GETSERVER".GetLanguage(Gv),
+                ButtonDefinitions = ButtonEnum.Ok,
+                Icon = Icon.None
+            });
+            return;
+        }
+        var jsonPackageList = await resp.Content.ReadAsStringAsync();
+        var packages = JsonSerializer.Deserialize<Root>(jsonPackageList, (JsonSerializerOptions)null);
+        if (packages is null)
+        {
+            await Im.Send(new ShowMessageBoxMessage
+            {
+                Title = "ID_STRING_TIPS".GetLanguage(Gv),
+                Message = "ID_STRING_UPDATE_INFO_GETSERVER".GetLanguage(Gv),
+                ButtonDefinitions = ButtonEnum.Ok,
+                Icon = Icon.None
+            });
+            return;
+        }
+        CheckData = packages?.data;
+        if (CheckData is null) return;
+        var sVersion = packages?.data?.version.TrimStart('V') ?? string.Empty;
+        if (sVersion == string.Empty)
+            return;
+        if (GlobalData.Config.Version is null) return;
+        System.Version v1 = new System.Version(GlobalData.Config.Version);
+        System.Version v2 = new System.Version(sVersion);
+        if (v1 < v2 || CheckData.is_force == "true")
+        {
+            UpdateButtom = UpdateButtomState.NEWVERSION;
+        }
+        else
+        {
+            UpdateButtom = UpdateButtomState.None;
+        }
+
+    }
+    private async Task UpdownPackage()
+    {
+        try
+        {
+            UpdateButtom = UpdateButtomState.LOADING;
+            Loading = true;
+            if (CheckData is not null && (CheckData is not null && !string.IsNullOrEmpty(CheckData.url)))
+            {
+                updownPackagePath = Path.Combine(Dlc.DownloadDirect, GlobalData.ApplicationName + " " + CheckData.version + ".exe");
+                if (File.Exists(updownPackagePath))
+                {
+                    UpdateButtom = UpdateButtomState.INSTALL;
+                    return;
+                }
+                var resp = await _client.GetAsync(CheckData.url ?? "");
+                if (!resp.IsSuccessStatusCode)
+                {
+                    await Im.Send(new ShowMessageBoxMessage
+                    {
+                        Title = "ID_STRING_TIPS".GetLanguage(Gv),
+                        Message = "ID_STRING_UPDATE_INFO_GETSERVER".GetLanguage(Gv),
+                        ButtonDefinitions = ButtonEnum.Ok,
+                        Icon = Icon.None
+                    });
+                    return;
+                }
+                using (var stream = resp.Content.ReadAsStream())
+                {
+                    using (var fs = new FileStream(updownPackagePath, FileMode.OpenOrCreate, FileAccess.Write))
+                        stream.CopyTo(fs);
+                }
+                UpdateButtom = UpdateButtomState.INSTALL;
+            }
+        }
+        finally
+        {
+            Loading = false;
+        }
+    }
+    private async Task InstallPackage()
+    {
+        if (string.IsNullOrEmpty(updownPackagePath))
+            return;
+        ExecApp.StartExecutAsync(updownPackagePath, null, true, true);
+        await ExecApp.StopExecutAsync("DALNERIX Scanner Set");
+    }
+}
+public class Data
+{
+    public string url { get; set; }
+    public string version { get; set; }
+    public string is_force { get; set; }
+    public string refresh_point_msg { get; set; }
+    public bool IsUpdate { get; set; }
+}
+public class Root
+{
+    public int code { get; set; }
+    public bool status { get; set; }
+    public string msg { get; set; }
+    public Data data { get; set; }
+}
