@@ -106,6 +106,9 @@ public class App : Avalonia.Application
             // Falls back to the configured name when it has no matching entry.
             localizer.LoadLanguage(globalVariable.LanguageTypeDefault?.Name ?? GlobalData.Config.Language);
         }
+        // The theme's colours and brushes, before the XAML that looks them up.
+        Resources.MergedDictionaries.Add(CompiledAvaloniaXaml.gw.BuildBaseColors(null!));
+        Resources.MergedDictionaries.Add(CompiledAvaloniaXaml.gw.BuildCustomValues(null!));
         // The XAML is loaded only after the language has been chosen.
         AvaloniaXamlLoader.Load(this);
     }

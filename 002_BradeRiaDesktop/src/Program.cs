@@ -26,11 +26,11 @@ namespace BradeRia.Desktop
             {
                 // The font is loaded from an embedded avares resource, so the assembly name and
                 // path in this URI must match the bundled asset exactly.
-                fontOption.DefaultFamilyName = "avares://DALNERIX Scan Product Software/Assets/Fonts/chinese.msyh.ttf#Microsoft YaHei";
+                fontOption.DefaultFamilyName = "avares://DALNERIX Scan Product Software/Assets/Fonts/chinese.msyh.ttf#Droid Sans Fallback";
             }
             else if (OperatingSystem.IsMacOS())
             {
-                fontOption.DefaultFamilyName = "avares://DALNERIX Scan Product Software/Assets/Fonts/chinese.msyh.ttf#Microsoft YaHei";
+                fontOption.DefaultFamilyName = "avares://DALNERIX Scan Product Software/Assets/Fonts/chinese.msyh.ttf#Droid Sans Fallback";
             }
 
             // Taken from the entry assembly, which the project file names "Scanner Set".

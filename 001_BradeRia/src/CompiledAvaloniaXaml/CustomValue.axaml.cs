@@ -8,7 +8,7 @@ using System;
 using Avalonia;
 namespace CompiledAvaloniaXaml
 {
-    public partial class gw {
+    internal partial class gw {
         /// <summary>
         /// Builds one SolidColorBrush whose Color is taken from the shared accent resource. The
         /// eleven builder classes in this file follow the same steps and differ only in their
@@ -25,7 +25,7 @@ namespace CompiledAvaloniaXaml
                 // The context carries the provider, the extra object passed in as-is, and the
                 // source document's resource URI. Lookups made through this context are resolved
                 // against that information.
-                var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{ha.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 // Without a provider, or without a root object provider in it, RootObject stays
                 // unset, and resource lookups can only use what the parent stack and provider
                 // offer.
@@ -110,7 +110,7 @@ namespace CompiledAvaloniaXaml
             {
                 // Context setup matches the first builder. The source URI is the same, so lookups
                 // resolve against the same document.
-                var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{ha.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -171,7 +171,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{ha.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -231,7 +231,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{ha.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -293,7 +293,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{ha.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -352,7 +352,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{ha.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -413,7 +413,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{ha.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -473,7 +473,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{ha.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -532,7 +532,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{ha.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -591,7 +591,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{ha.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -651,7 +651,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{ha.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace CompiledAvaloniaXaml
 {
-    public partial class gw
+    internal partial class gw
     {
         /// <summary>
         /// Builds one brush resource: a new SolidColorBrush whose Color is read from the resource
@@ -20,7 +20,7 @@ namespace CompiledAvaloniaXaml
             {
                 // The context holds the service provider, a one-element parent array and the
                 // resource path string. Every Build in this file passes the same three arguments.
-                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.ha.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.hb.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 global::System.Object rootObject;
                 global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> parentContext = context;
                 // A null service provider is allowed. The root-object lookup is skipped and the
@@ -137,7 +137,7 @@ namespace CompiledAvaloniaXaml
             {
                 // The same context arguments as every other Build here. A change to the parent
                 // array or path must be made in each closure to keep them consistent.
-                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.ha.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.hb.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 global::System.Object rootObject;
                 global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> parentContext = context;
                 if (serviceProvider != null)
@@ -216,7 +216,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider serviceProvider)
             {
-                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.ha.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.hb.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 global::System.Object rootObject;
                 global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> parentContext = context;
                 if (serviceProvider != null)
@@ -294,7 +294,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider serviceProvider)
             {
-                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.ha.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.hb.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 global::System.Object rootObject;
                 global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> parentContext = context;
                 if (serviceProvider != null)
@@ -372,7 +372,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider serviceProvider)
             {
-                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.ha.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.hb.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 global::System.Object rootObject;
                 global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> parentContext = context;
                 if (serviceProvider != null)
@@ -449,7 +449,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider serviceProvider)
             {
-                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.ha.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.hb.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 global::System.Object rootObject;
                 global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> parentContext = context;
                 if (serviceProvider != null)
@@ -525,7 +525,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider serviceProvider)
             {
-                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.ha.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.hb.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 global::System.Object rootObject;
                 global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> parentContext = context;
                 if (serviceProvider != null)
@@ -600,7 +600,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider serviceProvider)
             {
-                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.ha.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.hb.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 global::System.Object rootObject;
                 global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> parentContext = context;
                 if (serviceProvider != null)
@@ -676,7 +676,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider serviceProvider)
             {
-                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.ha.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)(global::CompiledAvaloniaXaml.gw.hb.Singleton)}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 global::System.Object rootObject;
                 global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> parentContext = context;
                 if (serviceProvider != null)

@@ -1,7 +1,7 @@
 namespace CompiledAvaloniaXaml
 {
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    public partial class gw
+    internal partial class gw
     {
         /// <summary>
         /// Fills a dictionary the caller already owns instead of creating one, so the same instance
@@ -14,7 +14,7 @@ namespace CompiledAvaloniaXaml
             // The asset URI becomes the base address for any relative resource references resolved
             // while the deferred entries are built. If the asset is moved or renamed, this string
             // has to change with it.
-            var scope = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(window, new object[] { gw.gy.Singleton }, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/BaseColors.axaml");
+            var scope = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(window, new object[] { gw.hb.Singleton }, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/BaseColors.axaml");
             // Both root slots point at the dictionary being filled, so builders running later
             // under this scope see it as their root.
             scope.RootObject = rootObject;
@@ -42,7 +42,7 @@ namespace CompiledAvaloniaXaml
             scope.PopParent();
             // A dictionary root is not a StyledElement, so for this root type only the completion
             // on the next line takes effect.
-            if (__root is global::Avalonia.StyledElement __styled)
+            if ((object)__root is global::Avalonia.StyledElement __styled)
                 global::Avalonia.Controls.NameScope.SetNameScope(__styled, scope.AvaloniaNameScope);
             // Once the scope is completed, no more names can be registered in it.
             scope.AvaloniaNameScope.Complete();
@@ -69,7 +69,7 @@ namespace CompiledAvaloniaXaml
         {
             // This scope is built with its own asset URI and its own first entry in the parent
             // array. It shares no state with the scope used for the base colours.
-            var scope = new XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(window, new object[] { gw.ha.Singleton }, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+            var scope = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<Avalonia.Controls.ResourceDictionary>(window, new object[] { gw.hb.Singleton }, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
             scope.RootObject = rootObject;
             scope.IntermediateRoot = rootObject;
             global::Avalonia.Controls.ResourceDictionary __root = rootObject;
@@ -120,7 +120,7 @@ namespace CompiledAvaloniaXaml
             __that.AddDeferred("ExpanderChevronBorderBrushDisabled", ((global::System.Func<global::System.IServiceProvider, object>) global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>(new global::System.Func<global::System.IServiceProvider, object>(CompiledAvaloniaXaml.gw.XamlClosure_74.Build), (global::System.IServiceProvider)scope)));
             // This closes the push made before the adds, in the same way as in PopulateBaseColors.
             scope.PopParent();
-            if (__root is global::Avalonia.StyledElement __styled)
+            if ((object)__root is global::Avalonia.StyledElement __styled)
                 global::Avalonia.Controls.NameScope.SetNameScope(__styled, scope.AvaloniaNameScope);
             scope.AvaloniaNameScope.Complete();
         }

@@ -21,6 +21,13 @@ namespace BradeRia.Helpers
         public delegate void CallbackDelegateInt(int result);
         public delegate void CallbackDelegateIntInt(int result1, int resylt2);
         #endregion
+        /// <summary>
+        /// What a setter answers; ScannerInvoke's default also counts as ACK.
+        /// </summary>
+        public enum ScannerResult
+        {
+            ACK = 1
+        }
         #region 结构体MyCallbacks
         /// <summary>
         /// The layout is sequential so the native side sees the function pointers in this order.

@@ -6,7 +6,7 @@ using CommunityToolkit.Mvvm.Input;
 
 namespace BradeRia.ViewModels
 {
-    public class ApplicationViewModel : ViewModelBase
+    public partial class ApplicationViewModel : ViewModelBase
     {
         [RelayCommand]
         private static void TrayIconClicked()

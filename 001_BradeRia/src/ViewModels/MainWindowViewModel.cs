@@ -14,7 +14,7 @@ using System.Threading.Tasks;
 
 namespace BradeRia.ViewModels
 {
-    public class MainWindowViewModel : ViewModelBase
+    public partial class MainWindowViewModel : ViewModelBase
     {
         private readonly GlobalVariable GlobalVariable;
         private readonly IMessenger Messenger;

@@ -30,7 +30,7 @@ namespace BradeRia.ViewModels
         #region Fields
         public GlobalVariable GlobalVariable;
         private readonly IMessenger Im;
-        private readonly ScannerSettings.ScannerSetting ScannerSetting;
+        private readonly Helpers.ScannerSettings.ScannerSetting ScannerSetting;
         private readonly XmlDataService XmlDataService;
         private static Action<int> BurnProcess;
         private static Action<bool> LightOnOff;

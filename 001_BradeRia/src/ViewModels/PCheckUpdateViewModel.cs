@@ -95,7 +95,7 @@ public partial class PCheckUpdateViewModel : ReactiveObject
     {
         var body = new Dictionary<string, string>() { { "type", "1" }, { "language", "zh-cn" }, { "app_type", "1" }, { "app_package_name", GlobalData.ApplicationName } };
         var content = new FormUrlEncodedContent(body);
-        var resp = await _client.PostAsync(appSoftwareDownload, content);
+        var resp = await _client.PostAsync(GlobalData.Config.UpdateServer ?? appSoftwareDownload, content);
         if (!resp.IsSuccessStatusCode)
         {
             await Im.Send(new ShowMessageBoxMessage

@@ -14,7 +14,6 @@ using CommunityToolkit.Mvvm.Input;
 using log4net.Repository.Hierarchy;
 using Microsoft.Extensions.DependencyInjection;
 using MsBox.Avalonia;
-using MsBox.Avalonia.Dto;
 using CommunityToolkit.Mvvm.Messaging;
 using MsBox.Avalonia.Enums;
 using ReactiveUI;

@@ -1,7 +1,6 @@
 using BradeRia.Helpers;
 using BradeRia.Helpers.Extensions;
 using BradeRia.Helpers.Messages;
-using BradeRia.Main;
 using BradeRia.Models;
 using BradeRia.Views;
 using Microsoft.Extensions.DependencyInjection;

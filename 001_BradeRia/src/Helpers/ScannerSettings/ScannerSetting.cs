@@ -1,6 +1,5 @@
 using BradeRia.Models;
-using BradeRia.Models.Comm;
-using static BradeRia.Helpers.ScannerSettings.ScannerHelper;
+using static BradeRia.Helpers.ScannerHelper;
 
 namespace BradeRia.Helpers.ScannerSettings
 {

@@ -1187,14 +1187,23 @@ namespace BradeRia.Helpers.ScannerSettings
             return getSerialPortDevice_Linux(scanner, buffLenth, returnDataBuff, ref returnLenth);
         }
 
+        [DllImport(ImportSO, CharSet = charSet, CallingConvention = CallingConvention.Cdecl, EntryPoint = "qzFirmwareUpdate")]
+        private static extern int qzFirmwareUpdate_Linux(ref MyCallbacks callbacks, string imgPath, bool reboot, bool fullErase, bool secondaryUpgrade, bool eraseInfo, bool eraseNum);
+        [DllImport(ImportSO, CharSet = charSet, CallingConvention = CallingConvention.Cdecl, EntryPoint = "qzFirmwareUpdateStopThread")]
+        private static extern int qzFirmwareUpdateStopThread_Linux();
+
+        /// <summary>
+        /// The native side copies the callback table and calls it from its own thread after this
+        /// returns, so the delegates in it must stay referenced until the burn is over.
+        /// </summary>
         public int QzFirmwareUpdate(ref MyCallbacks callbacks, string imgPath, bool reboot, bool fullErase, bool secondaryUpgrade, bool eraseInfo, bool eraseNum)
         {
-            return 0;
+            return qzFirmwareUpdate_Linux(ref callbacks, imgPath, reboot, fullErase, secondaryUpgrade, eraseInfo, eraseNum);
         }
 
         public int QzFirmwareUpdateStopThread()
         {
-            return 0;
+            return qzFirmwareUpdateStopThread_Linux();
         }
 
         /// <summary>
@@ -1210,22 +1219,35 @@ namespace BradeRia.Helpers.ScannerSettings
             return setCodeSound_Linux(scanner, state);
         }
 
+        [DllImport(ImportSO, CharSet = charSet, CallingConvention = CallingConvention.Cdecl, EntryPoint = "HN3508_SDKInit")]
+        private static extern int HN3508_SDKInit_Linux(string Path);
+        // The export is spelled with a capital W, as in the Windows library.
+        [DllImport(ImportSO, CharSet = charSet, CallingConvention = CallingConvention.Cdecl, EntryPoint = "HN3508_SDKUpdateFirmWare")]
+        private static extern int HN3508_SDKUpdateFirmware_Linux(ref IntPtr scanner);
+        [DllImport(ImportSO, CharSet = charSet, CallingConvention = CallingConvention.Cdecl, EntryPoint = "HN3508_GetProcess")]
+        private static extern int HN3508_GetProcess_Linux(IntPtr scanner);
+        [DllImport(ImportSO, CharSet = charSet, CallingConvention = CallingConvention.Cdecl, EntryPoint = "HN3508_SDKUnload")]
+        private static extern int HN3508_SDKUnload_Linux(IntPtr scanner);
+
         public int HN3508_SDKInit(string Path)
         {
-            return -1;
+            return HN3508_SDKInit_Linux(Path);
         }
         public int HN3508_SDKUpdateFirmware(ref IntPtr scanner)
         {
-            return -1;
+            return HN3508_SDKUpdateFirmware_Linux(ref scanner);
         }
 
+        /// <summary>
+        /// Progress 0..100, or a negative status (-100..-106) when the update failed.
+        /// </summary>
         public int HN3508_GetProcess(IntPtr scanner)
         {
-            return -1;
+            return HN3508_GetProcess_Linux(scanner);
         }
         public int HN3508_SDKUnload(IntPtr scanner)
         {
-            return -1;
+            return HN3508_SDKUnload_Linux(scanner);
         }
     }
 }

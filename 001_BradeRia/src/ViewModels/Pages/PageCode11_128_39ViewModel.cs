@@ -10,7 +10,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Reactive.Linq;
-using static BradeRia.Models.DeviceSettingDto;
+using BradeRia.Models.DeviceSettingDto;
 
 namespace BradeRia.ViewModels.Pages
 {

@@ -8,7 +8,6 @@ using BradeRia.Models;
 using BradeRia.Models.DeviceSettingDto;
 using BradeRia.Models.ImageGetDto;
 using ReactiveUI;
-using Spire.Pdf.Exporting.XPS.Schema;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

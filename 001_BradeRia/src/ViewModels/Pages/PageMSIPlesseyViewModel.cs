@@ -3,8 +3,6 @@ using DynamicData;
 using BradeRia.Helpers;
 using BradeRia.Models;
 using BradeRia.Models.DeviceSettingDto;
-using BradeRia.Services;
-using BradeRia.Services.MyLog;
 using ReactiveUI;
 using System;
 using System.Collections.Generic;

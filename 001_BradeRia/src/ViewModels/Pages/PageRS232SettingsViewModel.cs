@@ -7,7 +7,7 @@ using System.Reactive.Linq;
 using DynamicData;
 using BradeRia.Helpers;
 using ReactiveUI;
-using static BradeRia.Models.DeviceSettingDto;
+using BradeRia.Models.DeviceSettingDto;
 
 namespace BradeRia.ViewModels.Pages;
 

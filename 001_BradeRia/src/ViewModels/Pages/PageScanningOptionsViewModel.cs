@@ -11,7 +11,7 @@ using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using BradeRia.Models;
 using BradeRia.Helpers;
-using static BradeRia.Models.DeviceSettingDto;
+using BradeRia.Models.DeviceSettingDto;
 using BradeRia.Helpers.Extensions;
 
 namespace BradeRia.ViewModels.Pages

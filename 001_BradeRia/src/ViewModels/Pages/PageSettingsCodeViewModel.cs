@@ -19,7 +19,6 @@ using System.Threading.Tasks;
 using System.Reactive.Subjects;
 using Avalonia.Platform.Storage;
 using Spire.Pdf;
-using Spire.Pdf.Fields;
 using Spire.Pdf.Graphics;
 using Microsoft.Extensions.DependencyInjection;
 using Spire.Doc.Documents;

@@ -1,10 +1,5 @@
 using Avalonia.Controls;
 using Avalonia;
-using Spire.Doc;
-using BradeRia.Print.Models;
-using BradeRia.Printer.Models.Encoding;
-using BradeRia.Models.Validation;
-using static Spire.Doc.FieldType;
 using Avalonia.Markup.Xaml;
 
 namespace BradeRia.Views.Pages;

@@ -1,0 +1,22 @@
+using Avalonia;
+using Avalonia.Headless;
+using Avalonia.Media;
+using Avalonia.ReactiveUI;
+using BradeRia.Helpers.Attributes;
+
+[assembly: Avalonia.Headless.AvaloniaTestApplication(typeof(BradeRia.Tests.TestApp))]
+
+namespace BradeRia.Tests;
+
+/// <summary>
+/// The program's own App, started headless the way Program.cs starts it.
+/// </summary>
+public static class TestApp
+{
+    public static AppBuilder BuildAvaloniaApp() => AppBuilder.Configure<App>()
+        .UseSkia()
+        .UseHeadless(new AvaloniaHeadlessPlatformOptions { UseHeadlessDrawing = false })
+        .UseReactiveUI()
+        .AddApplicationName("Scanner Set")
+        .With(new FontManagerOptions { DefaultFamilyName = "avares://DALNERIX Scan Product Software/Assets/Fonts/chinese.msyh.ttf#Droid Sans Fallback" });
+}
