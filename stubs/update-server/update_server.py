@@ -63,11 +63,12 @@ class Handler(BaseHTTPRequestHandler):
 
 
 server = ThreadingHTTPServer(("127.0.0.1", args.port), Handler)
-signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
+for sig in (signal.SIGINT, signal.SIGTERM):  # SIGINT too: a background job starts with it ignored
+    signal.signal(sig, lambda *_: sys.exit(0))
 print(f"listening http://127.0.0.1:{server.server_address[1]}", flush=True)
 try:
     server.serve_forever()
-except (KeyboardInterrupt, SystemExit):
+except SystemExit:
     pass
 finally:
     server.server_close()

@@ -11,12 +11,15 @@ namespace BradeRia.Models.BaseConfigs
         public string DownloadDirect { get; set; } = Directory.CreateDirectory(Path.Combine(AppContext.BaseDirectory, "Download")).FullName;
     }
 
+    /// <summary>
+    /// None comes first, so the check-update window's first state (CHECKUPDATE) is a change that sets its text.
+    /// </summary>
     public enum UpdateButtomState
     {
+        None,
         CHECKUPDATE,
         NEWVERSION,
         INSTALL,
-        LOADING,
-        None
+        LOADING
     }
 }

@@ -1,0 +1,64 @@
+using System.Diagnostics;
+using Avalonia.Headless.XUnit;
+using BradeRia.Helpers;
+using BradeRia.Models.BaseConfigs;
+using BradeRia.ViewModels;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace BradeRia.Tests;
+
+public class CheckUpdateTests
+{
+    // Starts the update-server stand-in on a free port and points the program's setting at it.
+    private static Process StartServer(string version, string package)
+    {
+        var dir = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(dir, "stubs/update-server/update_server.py"))) dir = Path.GetDirectoryName(dir);
+        var server = Process.Start(new ProcessStartInfo("python3", ["-u", Path.Combine(dir, "stubs/update-server/update_server.py"), "--quiet", "--version", version, "--note", "Fixes", "--package", package]) { RedirectStandardOutput = true });
+        GlobalData.Config.UpdateServer = server.StandardOutput.ReadLine().Split(' ')[1] + "/api/upgrade.download/appSoftwareDownload";
+        return server;
+    }
+
+    [AvaloniaFact]
+    public async Task NewerVersionIsDownloadedByteForByte()
+    {
+        var package = Path.GetTempFileName();
+        File.WriteAllBytes(package, [1, 2, 3, 250]);
+        using var server = StartServer("V9.9.9", package);
+        try
+        {
+            var vm = App.Host.Services.GetRequiredService<PCheckUpdateViewModel>();
+            var saved = Path.Combine(App.Host.Services.GetRequiredService<DownloadConfig>().DownloadDirect, GlobalData.ApplicationName + " V9.9.9.exe");
+            File.Delete(saved);
+            await vm.UpgradeNowCommand.ExecuteAsync(null);
+            Assert.Equal(UpdateButtomState.NEWVERSION, vm.UpdateButtom);
+            Assert.Equal("Fixes", vm.UpdateContext);
+            await vm.UpgradeNowCommand.ExecuteAsync(null);
+            Assert.Equal(UpdateButtomState.INSTALL, vm.UpdateButtom);
+            Assert.Equal(File.ReadAllBytes(package), File.ReadAllBytes(saved));
+        }
+        finally
+        {
+            server.Kill();
+            GlobalData.Config.UpdateServer = null;
+        }
+    }
+
+    [AvaloniaFact]
+    public async Task SameVersionOffersNothingNewer()
+    {
+        using var server = StartServer("V" + GlobalData.Config.Version, Path.GetTempFileName());
+        try
+        {
+            var vm = App.Host.Services.GetRequiredService<PCheckUpdateViewModel>();
+            await vm.UpgradeNowCommand.ExecuteAsync(null);
+            Assert.Equal(UpdateButtomState.None, vm.UpdateButtom);
+        }
+        finally
+        {
+            server.Kill();
+            GlobalData.Config.UpdateServer = null;
+        }
+    }
+}
