@@ -1,4 +1,5 @@
 using Avalonia.Platform.Storage;
+using Avalonia.Threading;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using BradeRia.Helpers;
@@ -32,7 +33,7 @@ namespace BradeRia.ViewModels
         private readonly IMessenger Im;
         private readonly Helpers.ScannerSettings.ScannerSetting ScannerSetting;
         private readonly XmlDataService XmlDataService;
-        private static Action<int> BurnProcess;
+        private static Action<int, int> BurnProcess;
         private static Action<bool> LightOnOff;
         private static Action<int, int> FelIn;
         private static Action<int, int> BurnOver;
@@ -105,7 +106,7 @@ namespace BradeRia.ViewModels
         /// </summary>
         public MyCallbacks Callbacks = new MyCallbacks()
         {
-            BurnProcessCallback = (i, j) => { BurnProcess?.Invoke(i); },
+            BurnProcessCallback = (i, j) => { BurnProcess?.Invoke(i, j); },
             BurnErrorCallback = (i, j) => {  },
             BurnOverCallback = (i, j) => { BurnOver?.Invoke(i, j); },
             UpdateTipInfoCallback = (i, j) => { UpdateTipInfo?.Invoke(i, j); },
@@ -148,7 +149,7 @@ namespace BradeRia.ViewModels
             UpdateManager.DownloadCompleted += DownloadManager_DownloadCompleted;
             UpdateManager.DownloadStopped += DownloadManager_DownloadStopped;
             UpdateManager.DownloadError += DownloadManager_DownloadError;
-            LightOnOff += b => {
+            LightOnOff += b => Dispatcher.UIThread.Post(() => {
                 if (b)
                 {
                     IsIntoAble = StringEx.GetLanguage("ID_BATCH_INTO", GlobalVariable);
@@ -157,43 +158,43 @@ namespace BradeRia.ViewModels
                 {
                     IsIntoAble = StringEx.GetLanguage("ID_BATCH_CANTINTO", GlobalVariable);
                 }
-            };
-            // This handler and the FesIn, UpdateTipInfo and BurnOver handlers below all write to
-            // item, which only FelIn creates. FelIn must fire before them on each burn, or item is
-            // null, or still the entry from the previous run.
-            BurnProcess += i =>
+            });
+            // The SDK calls these handlers on its own thread, so each posts its work to the UI thread.
+            // This handler and the FesIn, UpdateTipInfo and BurnOver handlers below write to the
+            // row of scanner j, which only FelIn creates. FelIn must fire first for each scanner.
+            BurnProcess += (i, j) => Dispatcher.UIThread.Post(() =>
             {
-                item.BytesLoaded = i;
-            };
-            // Each time the device enters FEL, the grid is reset to a single fresh row at 0 bytes.
-            // That row becomes the target of the later callbacks.
-            FelIn += (i,j) =>
+                UpdateItems[j].BytesLoaded = i;
+            });
+            // When scanner 0 enters FEL, the grid is reset; each scanner then gets a fresh row at
+            // 0 bytes at index j, the target of its later callbacks.
+            FelIn += (i,j) => Dispatcher.UIThread.Post(() =>
             {
-                UpdateItems.Clear();
+                if (j == 0) UpdateItems.Clear();
                 item = new UpdateItem() { BytesLoaded = 0, Status = StringEx.GetLanguage("ID_BurnStatus_FEL", GlobalVariable) };
                 UpdateItems.Add(item);
-            };
+            });
             // Clearing ShowSelectFilePath forces the user to pick a file again before the next
             // start. UpResult is raised by hand because the grid reads it rather than Completed or
             // Status directly.
-            BurnOver +=  (i, j) =>
+            BurnOver +=  (i, j) => Dispatcher.UIThread.Post(() =>
             {
-                item.Completed = true;
+                UpdateItems[j].Completed = true;
                 ShowSelectFilePath = null;
-                item.Status = StringEx.GetLanguage("ID_BurnStatus_COMPLETE", GlobalVariable);
-                item.RaisePropertyChanged(nameof(UpdateItem.UpResult));
+                UpdateItems[j].Status = StringEx.GetLanguage("ID_BurnStatus_COMPLETE", GlobalVariable);
+                UpdateItems[j].RaisePropertyChanged(nameof(UpdateItem.UpResult));
                 ScannerSetting.QzFirmwareUpdateStopThread();
-            };
+            });
             // The first callback argument is shown as the serial number, in decimal text.
-            FesIn += (i, j) =>
+            FesIn += (i, j) => Dispatcher.UIThread.Post(() =>
             {
-                item.ProductSN = i.ToString();
-                item.Status = StringEx.GetLanguage("ID_BurnStatus_FES", GlobalVariable);
-            };
-            UpdateTipInfo += (i, j) =>
+                UpdateItems[j].ProductSN = i.ToString();
+                UpdateItems[j].Status = StringEx.GetLanguage("ID_BurnStatus_FES", GlobalVariable);
+            });
+            UpdateTipInfo += (i, j) => Dispatcher.UIThread.Post(() =>
             {
-                item.Status = StringEx.GetLanguage("ID_BurnStatus_MBR", GlobalVariable);
-            };
+                UpdateItems[j].Status = StringEx.GetLanguage("ID_BurnStatus_MBR", GlobalVariable);
+            });
             Selection = new Avalonia.Controls.Selection.SelectionModel<UpdateItem>
             {
                 SingleSelect = true
@@ -379,6 +380,7 @@ namespace BradeRia.ViewModels
                             try
                             {
                                 bytesLoaded = ScannerSetting?.HN3508_GetProcess(scanner);
+                                processStatus = bytesLoaded;
                                 _logHelper.WriteDebug("固件更新日志", $"进度：{bytesLoaded}%");
                                 //处理状态
                                 if (processStatus == -100)
