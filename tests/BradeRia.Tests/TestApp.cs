@@ -5,6 +5,8 @@ using Avalonia.ReactiveUI;
 using BradeRia.Helpers.Attributes;
 
 [assembly: Avalonia.Headless.AvaloniaTestApplication(typeof(BradeRia.Tests.TestApp))]
+// One App per process, as the program has: its Host, log4net repositories and SDK state are process-wide.
+[assembly: Avalonia.Headless.AvaloniaTestIsolation(Avalonia.Headless.AvaloniaTestIsolationLevel.PerAssembly)]
 
 namespace BradeRia.Tests;
 

@@ -807,7 +807,7 @@ namespace BradeRia.Helpers
             // If the device returns no data, Value stays null. Callers must treat null as
             // "unknown", not as 0.
             if (OutParamDataCount >= 1)
-                result = $"{buffer1[OutParamDataCount - 1]}"!;
+                result = $"{buffer1.Take(OutParamDataCount).Aggregate(0, (v, b) => v << 8 | b)}"!;
             _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n {commandItemType} 查询响应:{query} 接收到:{result} ");
             return new() { Name = commandItemType.ToString(), Value = result };
         }

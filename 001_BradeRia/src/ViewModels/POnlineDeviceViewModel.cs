@@ -113,11 +113,10 @@ namespace BradeRia.ViewModels
                         //打开设备
                         string desc = $"protocol=virtual serial port,model={Device.Name},serialport={new string(Device.COM.Skip(3).ToArray())},baudrate=9600";
                         int openResult = ScannerSetting.OpenScanner(desc);
-                        // Zero means the open succeeded; the whole device list is then added, once
-                        // per device that opens.
+                        // Zero means the open succeeded; the device is then added to the list.
                         if (openResult == 0)
                         {
-                            FirstLevelMenus.AddRange(DeviceList);
+                            FirstLevelMenus.Add(Device);
                             FirstLevelMenu = FirstLevelMenus.FirstOrDefault();
                         }
                         // The scanner is held open for 500 ms before closing, and the loop moves

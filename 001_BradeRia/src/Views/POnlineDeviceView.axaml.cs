@@ -1,0 +1,11 @@
+using Avalonia.Controls;
+
+namespace BradeRia.Views;
+
+public partial class POnlineDeviceView : UserControl
+{
+    public POnlineDeviceView()
+    {
+        InitializeComponent();
+    }
+}

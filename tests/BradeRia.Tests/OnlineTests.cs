@@ -1,0 +1,105 @@
+using System.Runtime.InteropServices;
+using Avalonia.Controls;
+using Avalonia.Headless.XUnit;
+using Avalonia.LogicalTree;
+using Avalonia.Threading;
+using BradeRia.Helpers;
+using BradeRia.Helpers.ScannerSettings;
+using BradeRia.Models;
+using BradeRia.Models.DeviceSettingDto;
+using BradeRia.ViewModels;
+using BradeRia.Views;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace BradeRia.Tests;
+
+public class OnlineTests
+{
+    // The SDK stand-in reads its environment with getenv, which Environment.SetEnvironmentVariable
+    // does not reach on Linux. SCANNER_SIM_DEVICES counts only before the process's first SDK call.
+    [DllImport("libc")] static extern int setenv(string name, string value, int overwrite);
+    [DllImport("libc")] static extern int unsetenv(string name);
+
+    static OnlineTests() => setenv("SCANNER_SIM_DEVICES", "COM3,BR520012345678,V1.00441;COM4,00000098000123,V1.00452", 0);
+
+    static T Get<T>() => App.Host.Services.GetRequiredService<T>();
+
+    static void PumpUntil(Func<bool> done)
+    {
+        for (var end = DateTime.Now.AddSeconds(60); !done() && DateTime.Now < end; Thread.Sleep(10))
+            Dispatcher.UIThread.RunJobs();
+    }
+
+    // The online page lists each attached scanner once with its catalogue model, also after Refresh.
+    [AvaloniaFact]
+    public void OnlinePageListsEachScannerOnceAfterRefresh()
+    {
+        var expected = Get<ScannerHelper>().GetOnlineDevice();
+        Assert.Contains(expected, d => d.SN == "BR520012345678" && d.Name == "BR5200" && d.COM == "COM3" && d.Version == "V1.00441");
+        Assert.All(expected.Where(d => d.SN.StartsWith("00000098")), d => Assert.Equal("EL3000", d.Name));
+        var vm = Get<POnlineDeviceViewModel>();
+        PumpUntil(() => vm.RefreshEnabled);
+        var refresh = vm.InitMenuCommand.ExecuteAsync(null);
+        PumpUntil(() => refresh.IsCompleted);
+        Assert.Equal(expected.Select(d => d.SN), vm.FirstLevelMenus.Select(d => d.SN));
+        Assert.Equal(expected.Select(d => d.Name), vm.CurrentCommandSettings.Select(s => s.DeviceType));
+    }
+
+    // A value written with ScannerInvoke reads back through GetAllScannerSetting, above one byte too.
+    [AvaloniaFact]
+    public void SettingWrittenWithScannerInvokeReadsBack()
+    {
+        var helper = Get<ScannerHelper>();
+        var scanner = Get<ScannerSetting>();
+        void Write(string value)
+        {
+            Assert.Equal(0, scanner.OpenScanner("protocol=virtual serial port,model=BR5200,serialport=3,baudrate=9600"));
+            Assert.Equal((int)ScannerHelper.ScannerResult.ACK, helper.ScannerInvoke(new CommandItem { Name = "_KBWDLY", Value = value }));
+            scanner.CloseScanner();
+        }
+        Write("300");
+        try
+        {
+            var read = helper.GetAllScannerSetting("BR5200", "COM3");
+            PumpUntil(() => read.IsCompleted);
+            Assert.Equal("300", read.Result.Items.Single(i => i.Name == "_KBWDLY").Value);
+        }
+        finally { Write("0"); }
+    }
+
+    // The command page sends the typed text to the scanner on the chosen port and keeps the newest on top.
+    [AvaloniaFact]
+    public void CommandPageSendsToTheChosenPortAndKeepsHistory()
+    {
+        var log = Path.GetTempFileName();
+        setenv("SCANNER_SIM_CMDLOG", log, 1);
+        var window = AppTests.ShowMainWindow();
+        var main = (MainWindowViewModel)window.DataContext!;
+        var vm = Get<PCmdViewModel>();
+        try
+        {
+            main.BtnCmdCommand.Execute(null);
+            Dispatcher.UIThread.RunJobs();
+            var boxes = window.GetLogicalDescendants().OfType<PCmdView>().Single().GetLogicalDescendants().OfType<ComboBox>().ToList();
+            boxes[0].SelectedItem = boxes[0].Items.Cast<COM>().Single(c => c.Text == "COM3");
+            boxes[1].SelectedItem = boxes[1].Items.Cast<BaudRate>().Single(b => b.Text == "9600");
+            boxes[2].SelectedItem = boxes[2].Items.Cast<StopBit>().Single(s => s.Text == "1");
+            foreach (var cmd in new[] { "$$$$#99900116;", "DBGVER" })
+            {
+                vm.PortCmdText = cmd;
+                vm.PortSendCmdCommand.Execute(null);
+            }
+            Assert.Null(vm.PortCmdText);
+            Assert.StartsWith("DBGVER\n$$$$#99900116;\n", vm.ComdRecoding);
+            Assert.Equal(["COM3\t$$$$#99900116;", "COM3\tDBGVER"], File.ReadAllLines(log));
+        }
+        finally
+        {
+            unsetenv("SCANNER_SIM_CMDLOG");
+            File.Delete(log);
+            vm.ComdRecoding = null;
+            main.BtnPreviousCommand.Execute(null);
+        }
+    }
+}
