@@ -576,11 +576,11 @@ namespace BradeRia.Helpers
                         _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetUDIFullDataOutput({bool.Parse(Command.Value)})");
                         return ScannerSetting.SetUDIFullDataOutput(bool.Parse(Command.Value));
                     case DeviceSettingDto.CommandItemType._CPRENA:
-                        _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetCodeDataPrefix({(Command.Value?[0] == '|' ? (byte)0x00 : Convert.ToByte(Command.Value?.Split("|")[0]))},{(Command.Value?[^1] == '|' ? (byte)0x00 : Convert.ToByte(Command.Value?.Split("|")[1]))})");
-                        return ScannerSetting.SetCodeDataPrefix(Command.Value?[0] == '|' ? (byte)0x00 : Convert.ToByte(Command.Value?.Split("|")[0]), Command.Value?[^1] == '|' ? (byte)0x00 : Convert.ToByte(Command.Value?.Split("|")[1]));
+                        _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetCodeDataPrefix({(Command.Value?[0] == '|' ? (byte)0x00 : Convert.ToByte(Command.Value?.Split("|")[0], 16))},{(Command.Value?[^1] == '|' ? (byte)0x00 : Convert.ToByte(Command.Value?.Split("|")[1], 16))})");
+                        return ScannerSetting.SetCodeDataPrefix(Command.Value?[0] == '|' ? (byte)0x00 : Convert.ToByte(Command.Value?.Split("|")[0], 16), Command.Value?[^1] == '|' ? (byte)0x00 : Convert.ToByte(Command.Value?.Split("|")[1], 16));
                     case DeviceSettingDto.CommandItemType._CSUENA:
-                        _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetCodeDataSuffix({(Command.Value?[0] == '|' ? (byte)0x00 : Convert.ToByte(Command.Value?.Split("|")[0]))},{(Command.Value?[^1] == '|' ? (byte)0x00 : Convert.ToByte(Command.Value?.Split("|")[1]))})");
-                        return ScannerSetting.SetCodeDataSuffix(Command.Value?[0] == '|' ? (byte)0x00 : Convert.ToByte(Command.Value?.Split("|")[0]), Command.Value?[^1] == '|' ? (byte)0x00 : Convert.ToByte(Command.Value?.Split("|")[1]));
+                        _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetCodeDataSuffix({(Command.Value?[0] == '|' ? (byte)0x00 : Convert.ToByte(Command.Value?.Split("|")[0], 16))},{(Command.Value?[^1] == '|' ? (byte)0x00 : Convert.ToByte(Command.Value?.Split("|")[1], 16))})");
+                        return ScannerSetting.SetCodeDataSuffix(Command.Value?[0] == '|' ? (byte)0x00 : Convert.ToByte(Command.Value?.Split("|")[0], 16), Command.Value?[^1] == '|' ? (byte)0x00 : Convert.ToByte(Command.Value?.Split("|")[1], 16));
                     case DeviceSettingDto.CommandItemType._TSUENA:
                         _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetCodeDataEndSuffix({int.Parse(Command.Value)})");
                         return ScannerSetting.SetCodeDataEndSuffix(int.Parse(Command.Value));

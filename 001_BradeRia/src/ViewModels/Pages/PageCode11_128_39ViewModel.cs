@@ -145,8 +145,8 @@ namespace BradeRia.ViewModels.Pages
             //ID_STLIST_IBTENA
             IBTENA = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_IBTENA", device.Link);
             //GS1
-            GS1ENA = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_IBTENA", device.Link);
-            GS1UCCEAN = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_IBTENA", device.Link);
+            GS1ENA = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_GS1ENA", device.Link);
+            GS1UCCEAN = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_GS1UCCEAN", device.Link);
         }
 
         /// <summary>
