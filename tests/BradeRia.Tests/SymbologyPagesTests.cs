@@ -90,10 +90,11 @@ public class SymbologyPagesTests
         var key = new KeyConverter();
         Assert.Equal(false, key.Convert("0", typeof(bool), "0", culture));
         Assert.Equal(true, key.Convert("2", typeof(bool), "0", culture));
-        // A byte box: empty is null, a number is its byte, and a byte shows as its number.
+        // A byte box: empty is null, a number or 0x-hex is its byte, and a byte shows as its number.
         var bytes = new StringToNullableByteConverter();
         Assert.Null(bytes.ConvertBack("", typeof(byte?), null, culture));
         Assert.Equal((byte)13, bytes.ConvertBack("13", typeof(byte?), null, culture));
+        Assert.Equal((byte)13, bytes.ConvertBack("0x0D", typeof(byte?), null, culture));
         Assert.Equal("13", bytes.Convert((byte?)13, typeof(string), null, culture));
         // A changed command is listed by its label in the current language.
         Assert.StartsWith("Code 39 ", (string)new CmdToNameConverter().Convert("_C39ASC", typeof(string), null, culture));

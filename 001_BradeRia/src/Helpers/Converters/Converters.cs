@@ -49,13 +49,15 @@ namespace BradeRia.Helpers.Converters
     }
 
     /// <summary>
-    /// A byte typed as a number; an empty box is null.
+    /// A byte typed as a number, or as hex with "0x" (the four-character boxes); an empty box is null.
     /// </summary>
     public class StringToNullableByteConverter : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture) => value?.ToString();
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) =>
-            string.IsNullOrEmpty(value as string) ? null : byte.Parse((string)value, culture);
+            string.IsNullOrEmpty(value as string) ? null
+            : ((string)value).StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? System.Convert.ToByte((string)value, 16)
+            : byte.Parse((string)value, culture);
     }
 }
