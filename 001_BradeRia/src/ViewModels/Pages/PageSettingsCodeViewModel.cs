@@ -404,6 +404,7 @@ namespace BradeRia.ViewModels.Pages
                         //获取图片并添加到pdf中
                         Stream stream = new MemoryStream();
                         barCode2D.BarCodeImageBitmap.Save(stream, default);
+                        stream.Position = 0;
                         // The Avalonia bitmap is re-encoded into a stream and loaded as a
                         // System.Drawing bitmap, because PdfImage.FromImage takes that type.
                         var pdfImage = PdfImage.FromImage(new System.Drawing.Bitmap(stream));
@@ -448,6 +449,7 @@ namespace BradeRia.ViewModels.Pages
                         //获取图片并添加到pdf中
                         Stream stream = new MemoryStream();
                         item.BarCodeImageBitmap.Save(stream, default);
+                        stream.Position = 0;
                         var imageBitMap = new System.Drawing.Bitmap(stream);
                         var image=PdfImage.FromImage(imageBitMap);
                         if (IsTextShow && IsTextTop)
@@ -551,11 +553,12 @@ namespace BradeRia.ViewModels.Pages
                             paragraph.AppendText("\n");
                             Stream stream = new MemoryStream();                           
                             barCode2D.BarCodeImageBitmap?.Save(stream,default);
-                            // AppendPicture reads the stream's contents. Each image is then sized
-                            // to a fixed 250 x 100 whatever its source size.
+                            stream.Position = 0;
+                            // AppendPicture reads from the stream's position, hence the rewind. Each image
+                            // is then sized to a fixed 250 x 250 square whatever its source size.
                             var docimg = paragraph.AppendPicture(stream);
                             docimg.Width = 250;
-                            docimg.Height = 100;
+                            docimg.Height = 250;
                             docimg.VerticalPosition = 2f;
                             paragraph.AppendText("\n" + barCode2D.Description + "\n");
                             // Inline wrapping keeps the picture in the text flow of the single
@@ -592,6 +595,7 @@ namespace BradeRia.ViewModels.Pages
                                 paragraph.AppendText(barCode1d.Description + "\n");
                                 Stream stream = new MemoryStream();
                                 barCode1d.BarCodeImageBitmap?.Save(stream,default);
+                                stream.Position = 0;
                                 var docimg = paragraph.AppendPicture(stream);
                                 docimg.Width = 250;
                                 docimg.Height = 100;
@@ -609,6 +613,7 @@ namespace BradeRia.ViewModels.Pages
                                 paragraph.AppendText("\n");
                                 Stream stream = new MemoryStream();
                                 barCode1d.BarCodeImageBitmap?.Save(stream,default);
+                                stream.Position = 0;
                                 var docimg = paragraph.AppendPicture(stream);
                                 docimg.Width = 250;
                                 docimg.Height = 100;
@@ -624,6 +629,7 @@ namespace BradeRia.ViewModels.Pages
                             {
                                 Stream stream = new MemoryStream();
                                 barCode1d.BarCodeImageBitmap?.Save(stream,default);
+                                stream.Position = 0;
                                 var docimg = paragraph.AppendPicture(stream);
                                 docimg.Width = 250;
                                 docimg.Height = 100;

@@ -1,0 +1,122 @@
+using System.Diagnostics;
+using System.Reflection;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Controls.ApplicationLifetimes;
+using Avalonia.Headless.XUnit;
+using Avalonia.Platform.Storage;
+using BradeRia.Helpers;
+using BradeRia.Models;
+using BradeRia.Models.DeviceSettingDto;
+using BradeRia.ViewModels.Pages;
+using DocumentFormat.OpenXml.Packaging;
+using Microsoft.Extensions.DependencyInjection;
+using SkiaSharp;
+using Xunit;
+using ZXing;
+using ZXing.Common;
+
+namespace BradeRia.Tests;
+
+public class SettingsCodeTests
+{
+    [AvaloniaFact]
+    public async Task TwoChangedSettingsBecomeBarcodesAndExportToPdfAndWord()
+    {
+        var page = App.Host.Services.GetRequiredService<PageSettingsCodeViewModel>();
+        var catalogue = App.Host.Services.GetRequiredService<XmlDataService>().Deserialize<DeviceRoot>(
+            new Uri("avares://DALNERIX Scan Product Software/Assets/Datas/devicesinfoOffLine.xml"));
+        page.LoadXmlSetting(catalogue.Devices[0].ChildDevices[0]);
+        page.InitSetting([new CommandItem { Name = "_128ENA", Value = "False" }, new CommandItem { Name = "_C39ENA", Value = "False" }]);
+        foreach (var command in page.Commands) page.SelectCommands.Add(command);
+        page.BarCode1DTitle = page.BarCode2DTitle = "设置条码";
+        page.Create1DBarCodeCommand.Execute(null);
+        page.Create2DBarCodeCommand.Execute(null);
+
+        // Each picture decodes back to the command bytes kept beside it: "+N+S-", device type, type, value.
+        foreach (var code in page.BarCode1DPathList.Concat(page.BarCode2DPathList))
+        {
+            Assert.StartsWith("2B 4E 2B 53 2D", code.BarCodeText);
+            Assert.Equal(code.BarCodeText, BufferHelper.ByteToHEXString(System.Text.Encoding.UTF8.GetBytes(Decode(code.BarCodeImageBitmap))));
+        }
+        Assert.Equal(["Code 128", "Code 39"], page.BarCode2DPathList.Select(c => c.Description));
+        Assert.Equal(2, page.BarCode1DPathList.Count);
+
+        var picker = DispatchProxy.Create<IStorageProvider, SaveDialog>();
+        // The page asks the desktop lifetime's main window for its save dialog; neither can be set
+        // after start-up, so both are put in place behind Avalonia's back for this test.
+        var window = new Window();
+        Poke(window, typeof(TopLevel), "_storageProvider", picker);
+        var lifetime = Application.Current.ApplicationLifetime;
+        Poke(Application.Current, typeof(Application), "_applicationLifetime", new ClassicDesktopStyleApplicationLifetime { MainWindow = window });
+        var pdf = Path.Combine(Path.GetTempPath(), $"setcode-{Guid.NewGuid():N}.pdf");
+        var docx = Path.ChangeExtension(pdf, ".docx");
+        try
+        {
+            // A cancelled dialog writes nothing.
+            await page.BarCodeToPDFCommand.ExecuteAsync(null);
+            await page.BarCodeToWordCommand.ExecuteAsync(null);
+            Assert.False(File.Exists(pdf) || File.Exists(docx));
+
+            foreach (var oneD in new[] { true, false })
+            {
+                page.Select1DTabItem = oneD;
+                ((SaveDialog)(object)picker).Path = pdf;
+                await page.BarCodeToPDFCommand.ExecuteAsync(null);
+                ((SaveDialog)(object)picker).Path = docx;
+                await page.BarCodeToWordCommand.ExecuteAsync(null);
+
+                var text = Process.Start(new ProcessStartInfo("pdftotext", [pdf, "-"]) { RedirectStandardOutput = true }).StandardOutput.ReadToEnd();
+                Assert.Contains("TiTle:设置条码", text);
+                using var word = WordprocessingDocument.Open(docx, false);
+                Assert.Contains("Product:BR5200", word.MainDocumentPart.Document.Body.InnerText);
+                Assert.Equal(2, word.MainDocumentPart.ImageParts.Count());
+                if (!oneD)
+                {
+                    Assert.Contains("Code 39", text);
+                    // QR codes keep their square shape in Word, or they no longer scan.
+                    Assert.All(word.MainDocumentPart.Document.Descendants<DocumentFormat.OpenXml.Drawing.Wordprocessing.Extent>(), e => Assert.Equal(e.Cx, e.Cy));
+                }
+            }
+        }
+        finally
+        {
+            Poke(Application.Current, typeof(Application), "_applicationLifetime", lifetime);
+            File.Delete(pdf);
+            File.Delete(docx);
+        }
+    }
+
+    private static void Poke(object target, Type type, string field, object value) =>
+        type.GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+
+    private static string Decode(Avalonia.Media.Imaging.Bitmap bitmap)
+    {
+        var png = new MemoryStream();
+        bitmap.Save(png);
+        using var pixels = SKBitmap.Decode(png.ToArray()).Copy(SKColorType.Bgra8888);
+        var source = new RGBLuminanceSource(pixels.Bytes, pixels.Width, pixels.Height, RGBLuminanceSource.BitmapFormat.BGRA32);
+        return new MultiFormatReader().decode(new BinaryBitmap(new HybridBinarizer(source)),
+            new Dictionary<DecodeHintType, object> { [DecodeHintType.TRY_HARDER] = true }).Text;
+    }
+
+    /// <summary>The save dialog, answering with Path (null: the user cancels); also the file it returns.</summary>
+    public class SaveDialog : DispatchProxy
+    {
+        public string Path;
+
+        protected override object Invoke(MethodInfo method, object[] args) => method.Name switch
+        {
+            nameof(IStorageProvider.SaveFilePickerAsync) => Task.FromResult(Path == null ? null : File(Path)),
+            "get_Path" => new Uri(Path),
+            _ => throw new NotSupportedException(method.Name),
+        };
+
+        private static IStorageFile File(string path)
+        {
+            var file = Create<IStorageFile, SaveDialog>();
+            ((SaveDialog)(object)file).Path = path;
+            return file;
+        }
+    }
+}
