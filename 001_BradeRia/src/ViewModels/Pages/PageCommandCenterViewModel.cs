@@ -86,11 +86,23 @@ public partial class PageCommandCenterViewModel : PageViewModelBase
     [RelayCommand]
     public void SendCmd()
     {
-        // A null CmdText throws at Trim, and any send failure lands here too; both show the input
-        // error box and keep the typed text.
+        // A null CmdText throws at Trim, and any exception from the send lands here too; both show
+        // the input error box and keep the typed text.
         try
         {
-            _scannerSetting.CommandInteraction(CmdText.Trim());
+            // Any answer but 0 means no scanner is open for this page: that is said, and the
+            // typed text is kept.
+            if (_scannerSetting.CommandInteraction(CmdText.Trim()) != 0)
+            {
+                _ = Im.Send(new ShowMessageBoxMessage
+                {
+                    Title = "ID_STRING_TIPS".GetLanguage(Gv),
+                    Message = "ID_STRING_SCANNER_NOT_FOUND".GetLanguage(Gv),
+                    ButtonDefinitions = ButtonEnum.Ok,
+                    Icon = MsBox.Avalonia.Enums.Icon.None
+                });
+                return;
+            }
             // Newest command goes on top; the untrimmed text is recorded.
             ComdRecoding = CmdText + "\n" + ComdRecoding;
             CmdText = null;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Reactive.Linq;
 using DynamicData;
@@ -176,7 +177,8 @@ public class PageKeyboardWedgeViewModel : PageViewModelBase
 
     private void DoKBWDLY(string str)
     {
-        if (str == null) return;
+        // A delay outside 0-510 is shown with the attribute's message but not recorded.
+        if (str == null || !Validator.TryValidateProperty(str, new ValidationContext(this) { MemberName = nameof(KBWDLY) }, null)) return;
         
         AddOrDeleteCommandItem?.Invoke(new CommandItem
         {

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Runtime.CompilerServices;
@@ -304,18 +305,19 @@ namespace BradeRia.ViewModels.Pages
 
         private void DoORTSET(string str)
         {
-            if (str is null) return;
-            // The raw text serves as both the command value and its description.
+            if (str is null || !Validator.TryValidateProperty(str, new ValidationContext(this) { MemberName = nameof(ORTSET) }, null)) return;
+            // A value outside its IntegerValidation range is shown with the attribute's message by
+            // the binding but never recorded. The raw text serves as both the command value and its description.
             AddOrDeleteCommandItem?.Invoke(new CommandItem { Name = CommandItemType._ORTSET.ToString(), Value = str, Description = str });
         }
         private void DoRRDDUR(string str)
         {
-            if (str is null) return;
+            if (str is null || !Validator.TryValidateProperty(str, new ValidationContext(this) { MemberName = nameof(RRDDUR) }, null)) return;
             AddOrDeleteCommandItem?.Invoke(new CommandItem { Name = CommandItemType._RRDDUR.ToString(), Value = str, Description = str });
         }
         private void DoSENLVL(string str)
         {
-            if (str is null) return;
+            if (str is null || !Validator.TryValidateProperty(str, new ValidationContext(this) { MemberName = nameof(SENLVL) }, null)) return;
             AddOrDeleteCommandItem?.Invoke(new CommandItem { Name = CommandItemType._SENLVL.ToString(), Value = str, Description = str });
         }
 
