@@ -74,9 +74,8 @@ namespace BradeRia.Models
             //获取 或创建日志存储库
             var reponame = filename + "_Repository";
             // Each file name gets its own repository; CreateRepository for a name that already
-            // exists throws, so one made by an earlier LogHelper in this process (a new App host,
-            // as each headless test starts) is reused.
-            var repository = LoggerManager.GetAllRepositories().FirstOrDefault(r => r.Name == reponame) ?? LoggerManager.CreateRepository(reponame);
+            // exists throws, which is why Init checks logDic first.
+            var repository = LoggerManager.CreateRepository(reponame);
             BasicConfigurator.Configure(repository, roller);
             var logger = LogManager.GetLogger(reponame, filename);
             logDic.Add(filename, logger);
