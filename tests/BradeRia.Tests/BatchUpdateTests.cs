@@ -12,17 +12,12 @@ using BradeRia.Views;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
+using static BradeRia.Tests.TestKit;
+
 namespace BradeRia.Tests;
 
 public class BatchUpdateTests
 {
-    // The SDK stand-in reads its settings with getenv, which Environment.SetEnvironmentVariable
-    // does not reach on Linux: SCANNER_SIM_DEVICES once, at the process's first SDK call;
-    // SCANNER_SIM_STEP_MS at each QZ start; SCANNER_SIM_JZ_FAIL at each JZ poll.
-    [DllImport("libc")] static extern IntPtr getenv(string name);
-    [DllImport("libc")] static extern int setenv(string name, string value, int overwrite);
-    [DllImport("libc")] static extern int unsetenv(string name);
-
     // Runs with two scanners attached (if this is the process's first SDK call) and the given
     // name/value pairs set; restores the environment after.
     static void WithEnv(Action run, params string[] env)
@@ -32,12 +27,6 @@ public class BatchUpdateTests
         for (var i = 0; i < env.Length; i += 2) setenv(env[i], env[i + 1], 1);
         try { run(); }
         finally { foreach (var (n, v) in saved) if (v is null) unsetenv(n); else setenv(n, v, 1); }
-    }
-
-    static void PumpUntil(Func<bool> done)
-    {
-        for (var end = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < end; Thread.Sleep(10))
-            Dispatcher.UIThread.RunJobs();
     }
 
     static ObservableCollection<UpdateItem> Rows(PBatchUpdateNewViewModel vm) =>
@@ -64,7 +53,7 @@ public class BatchUpdateTests
             var scanners = System.Text.Encoding.ASCII.GetString(buffer, 0, length).Split("||", StringSplitOptions.RemoveEmptyEntries).Length;
             vm.ShowSelectFilePath = firmware;
             vm.StartButtonClickedCommand.Execute(null);
-            PumpUntil(() => vm.ShowSelectFilePath is null && Rows(vm).All(r => r.Completed));
+            Until(() => vm.ShowSelectFilePath is null && Rows(vm).All(r => r.Completed));
             Assert.Equal(scanners, Rows(vm).Count);
             Assert.All(Rows(vm), r => Assert.Equal(100, r.Progress));
             Assert.Equal(scanners, Rows(vm).Select(r => r.ProductSN).Distinct().Count());
@@ -88,12 +77,12 @@ public class BatchUpdateTests
         {
             vm.ShowSelectFilePathJZ = firmware;
             vm.StartButtonClickedJZCommand.Execute(null);
-            PumpUntil(() => window.OwnedWindows.Count > 0);
+            Until(() => window.OwnedWindows.Count > 0);
             var box = Assert.Single(window.OwnedWindows);
             Assert.Contains("ID_DEVICE_DISCONNECTED".GetLanguage(vm.GlobalVariable), string.Join("|",
                 box.GetLogicalDescendants().OfType<TextBlock>().Select(t => t.Text)));
             box.Close();
-            PumpUntil(() => vm.ShowSelectFilePathJZ is null);
+            Until(() => vm.ShowSelectFilePathJZ is null);
             Assert.False(vm.itemJZ.Completed);
             Assert.Equal(50, vm.itemJZ.Progress);
         }

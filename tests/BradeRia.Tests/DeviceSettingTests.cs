@@ -18,19 +18,12 @@ using Microsoft.Extensions.DependencyInjection;
 using ReactiveUI;
 using Xunit;
 
+using static BradeRia.Tests.TestKit;
+
 namespace BradeRia.Tests;
 
 public class DeviceSettingTests
 {
-    private static T Get<T>() where T : notnull => App.Host.Services.GetRequiredService<T>();
-
-    // Runs the dispatcher until done holds; the view models throttle on a timer, then post back.
-    private static void Until(Func<bool> done)
-    {
-        for (var i = 0; i < 500 && !done(); i++) { Dispatcher.UIThread.RunJobs(); Thread.Sleep(10); }
-        Assert.True(done());
-    }
-
     private static string[] Changes(PDeviceSettingViewModel settings) =>
         settings.Commands.Select(c => $"{c.Name}={c.Value}:{c.Description}").ToArray();
 
@@ -71,21 +64,6 @@ public class DeviceSettingTests
         }
     }
 
-    // The desktop's file dialog, answering every save and open with one file.
-    public class OneFilePicker : DispatchProxy
-    {
-        public static string FilePath = "";
-
-        protected override object? Invoke(MethodInfo? method, object?[]? args) => method!.Name switch
-        {
-            "SaveFilePickerAsync" => Task.FromResult<IStorageFile?>(Create<IStorageFile, OneFilePicker>()),
-            "OpenFilePickerAsync" => Task.FromResult<IReadOnlyList<IStorageFile>>([Create<IStorageFile, OneFilePicker>()]),
-            "get_Path" => new Uri(FilePath),
-            "OpenReadAsync" => Task.FromResult<Stream>(File.OpenRead(FilePath)),
-            _ => null
-        };
-    }
-
     private static PDeviceSettingViewModel OpenOffline(MainWindowViewModel main, string model)
     {
         main.BtnOutlineListBoxItemDoubleClickCommand.Execute(
@@ -100,12 +78,8 @@ public class DeviceSettingTests
     public async Task SavedSettingsLoadOnAFreshScreenAsTheSameChanges()
     {
         var main = Get<MainWindowViewModel>();
-        // The desktop lifetime and the main window's dialogs, which the headless platform lacks.
-        var lifetime = typeof(Application).GetField("_applicationLifetime", BindingFlags.NonPublic | BindingFlags.Instance)!;
-        var dialogs = typeof(TopLevel).GetField("_storageProvider", BindingFlags.NonPublic | BindingFlags.Instance)!;
-        lifetime.SetValue(Application.Current, new ClassicDesktopStyleApplicationLifetime { MainWindow = Get<MainWindow>() });
-        dialogs.SetValue(Get<MainWindow>(), DispatchProxy.Create<IStorageProvider, OneFilePicker>());
-        OneFilePicker.FilePath = Path.Combine(Path.GetTempPath(), $"settings-{Guid.NewGuid()}.xml");
+        FileDialog.Path = Path.Combine(Path.GetTempPath(), $"settings-{Guid.NewGuid()}.xml");
+        var dialogs = FileDialog.Use(Get<MainWindow>());
         try
         {
             var first = OpenOffline(main, "BR8208");
@@ -122,9 +96,8 @@ public class DeviceSettingTests
         }
         finally
         {
-            File.Delete(OneFilePicker.FilePath);
-            dialogs.SetValue(Get<MainWindow>(), null);
-            lifetime.SetValue(Application.Current, null);
+            File.Delete(FileDialog.Path);
+            dialogs.Dispose();
             main.Init();
             main.RaisePropertyChanged(nameof(MainWindowViewModel.CurrentPage));
         }

@@ -12,24 +12,13 @@ using BradeRia.Views;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
+using static BradeRia.Tests.TestKit;
+
 namespace BradeRia.Tests;
 
 public class OnlineTests
 {
-    // The SDK stand-in reads its environment with getenv, which Environment.SetEnvironmentVariable
-    // does not reach on Linux. SCANNER_SIM_DEVICES counts only before the process's first SDK call.
-    [DllImport("libc")] static extern int setenv(string name, string value, int overwrite);
-    [DllImport("libc")] static extern int unsetenv(string name);
-
     static OnlineTests() => setenv("SCANNER_SIM_DEVICES", "COM3,BR520012345678,V1.00441;COM4,00000098000123,V1.00452", 0);
-
-    static T Get<T>() => App.Host.Services.GetRequiredService<T>();
-
-    static void PumpUntil(Func<bool> done)
-    {
-        for (var end = DateTime.Now.AddSeconds(60); !done() && DateTime.Now < end; Thread.Sleep(10))
-            Dispatcher.UIThread.RunJobs();
-    }
 
     // The online page lists each attached scanner once with its catalogue model, also after Refresh.
     [AvaloniaFact]
@@ -39,9 +28,9 @@ public class OnlineTests
         Assert.Contains(expected, d => d.SN == "BR520012345678" && d.Name == "BR5200" && d.COM == "COM3" && d.Version == "V1.00441");
         Assert.All(expected.Where(d => d.SN.StartsWith("00000098")), d => Assert.Equal("EL3000", d.Name));
         var vm = Get<POnlineDeviceViewModel>();
-        PumpUntil(() => vm.RefreshEnabled);
+        Until(() => vm.RefreshEnabled);
         var refresh = vm.InitMenuCommand.ExecuteAsync(null);
-        PumpUntil(() => refresh.IsCompleted);
+        Until(() => refresh.IsCompleted);
         Assert.Equal(expected.Select(d => d.SN), vm.FirstLevelMenus.Select(d => d.SN));
         Assert.Equal(expected.Select(d => d.Name), vm.CurrentCommandSettings.Select(s => s.DeviceType));
     }
@@ -62,7 +51,7 @@ public class OnlineTests
         try
         {
             var read = helper.GetAllScannerSetting("BR5200", "COM3");
-            PumpUntil(() => read.IsCompleted);
+            Until(() => read.IsCompleted);
             Assert.Equal("300", read.Result.Items.Single(i => i.Name == "_KBWDLY").Value);
         }
         finally { Write("0"); }

@@ -16,6 +16,8 @@ using Xunit;
 using ZXing;
 using ZXing.Common;
 
+using static BradeRia.Tests.TestKit;
+
 namespace BradeRia.Tests;
 
 public class SettingsCodeTests
@@ -42,18 +44,14 @@ public class SettingsCodeTests
         Assert.Equal(["Code 128", "Code 39"], page.BarCode2DPathList.Select(c => c.Description));
         Assert.Equal(2, page.BarCode1DPathList.Count);
 
-        var picker = DispatchProxy.Create<IStorageProvider, SaveDialog>();
-        // The page asks the desktop lifetime's main window for its save dialog; neither can be set
-        // after start-up, so both are put in place behind Avalonia's back for this test.
-        var window = new Window();
-        Poke(window, typeof(TopLevel), "_storageProvider", picker);
-        var lifetime = Application.Current.ApplicationLifetime;
-        Poke(Application.Current, typeof(Application), "_applicationLifetime", new ClassicDesktopStyleApplicationLifetime { MainWindow = window });
+        // The page asks the desktop lifetime's main window for its save dialog.
+        var dialogs = FileDialog.Use(new Window());
         var pdf = Path.Combine(Path.GetTempPath(), $"setcode-{Guid.NewGuid():N}.pdf");
         var docx = Path.ChangeExtension(pdf, ".docx");
         try
         {
             // A cancelled dialog writes nothing.
+            FileDialog.Path = null;
             await page.BarCodeToPDFCommand.ExecuteAsync(null);
             await page.BarCodeToWordCommand.ExecuteAsync(null);
             Assert.False(File.Exists(pdf) || File.Exists(docx));
@@ -61,9 +59,9 @@ public class SettingsCodeTests
             foreach (var oneD in new[] { true, false })
             {
                 page.Select1DTabItem = oneD;
-                ((SaveDialog)(object)picker).Path = pdf;
+                FileDialog.Path = pdf;
                 await page.BarCodeToPDFCommand.ExecuteAsync(null);
-                ((SaveDialog)(object)picker).Path = docx;
+                FileDialog.Path = docx;
                 await page.BarCodeToWordCommand.ExecuteAsync(null);
 
                 var text = Process.Start(new ProcessStartInfo("pdftotext", [pdf, "-"]) { RedirectStandardOutput = true }).StandardOutput.ReadToEnd();
@@ -81,14 +79,11 @@ public class SettingsCodeTests
         }
         finally
         {
-            Poke(Application.Current, typeof(Application), "_applicationLifetime", lifetime);
+            dialogs.Dispose();
             File.Delete(pdf);
             File.Delete(docx);
         }
     }
-
-    private static void Poke(object target, Type type, string field, object value) =>
-        type.GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
 
     private static string Decode(Avalonia.Media.Imaging.Bitmap bitmap)
     {
@@ -98,25 +93,5 @@ public class SettingsCodeTests
         var source = new RGBLuminanceSource(pixels.Bytes, pixels.Width, pixels.Height, RGBLuminanceSource.BitmapFormat.BGRA32);
         return new MultiFormatReader().decode(new BinaryBitmap(new HybridBinarizer(source)),
             new Dictionary<DecodeHintType, object> { [DecodeHintType.TRY_HARDER] = true }).Text;
-    }
-
-    /// <summary>The save dialog, answering with Path (null: the user cancels); also the file it returns.</summary>
-    public class SaveDialog : DispatchProxy
-    {
-        public string Path;
-
-        protected override object Invoke(MethodInfo method, object[] args) => method.Name switch
-        {
-            nameof(IStorageProvider.SaveFilePickerAsync) => Task.FromResult(Path == null ? null : File(Path)),
-            "get_Path" => new Uri(Path),
-            _ => throw new NotSupportedException(method.Name),
-        };
-
-        private static IStorageFile File(string path)
-        {
-            var file = Create<IStorageFile, SaveDialog>();
-            ((SaveDialog)(object)file).Path = path;
-            return file;
-        }
     }
 }

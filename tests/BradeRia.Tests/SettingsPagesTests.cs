@@ -15,6 +15,8 @@ using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
+using static BradeRia.Tests.TestKit;
+
 namespace BradeRia.Tests;
 
 /// <summary>
@@ -30,7 +32,6 @@ public class SettingsPagesTests
         FactoryDefault = "BR8208_FactoryDefault.xml"
     };
 
-    static T Get<T>() => App.Host.Services.GetRequiredService<T>();
 
     // Runs the UI jobs for a while, so the pages' throttled and ObserveOn'd handlers get their turn.
     static void Settle(int ms = 400)
