@@ -22,5 +22,18 @@ namespace BradeRia.ViewModels
         public Action<DeviceSettingDto.CommandItem> UndoCommandItem;
         public abstract void LoadXmlSetting(DeviceDetails device);
         public abstract void InitSetting(IEnumerable<DeviceSettingDto.CommandItem> dcmds, IEnumerable<DeviceSettingDto.CommandItem> cs);
+
+        /// <summary>
+        /// A switch's change: its state as "True"/"False", described by its on or off text.
+        /// </summary>
+        protected void AddSwitch(ToggleSwitchBase? switchBase, DeviceSettingDto.CommandItemType type)
+        {
+            if (switchBase is null) return;
+            AddOrDeleteCommandItem?.Invoke(new DeviceSettingDto.CommandItem
+            {
+                Name = type.ToString(), Value = $"{switchBase.Checked}",
+                Description = switchBase.Checked ? switchBase.OnText : switchBase.OffText
+            });
+        }
     }
 }

@@ -228,16 +228,6 @@ public partial class PageDriverLicenseCodeViewModel : PageViewModelBase
         AddOrDeleteCommandItem?.Invoke(new CommandItem { Name = type.ToString(), Value = keyValue.Key, Description = keyValue.Value });
     }
 
-    private void AddSwitch(ToggleSwitchBase? switchBase, CommandItemType type)
-    {
-        if (switchBase is null) return;
-        AddOrDeleteCommandItem?.Invoke(new CommandItem
-        {
-            Name = type.ToString(), Value = $"{switchBase.Checked}",
-            Description = switchBase.Checked ? switchBase.OnText : switchBase.OffText
-        });
-    }
-
     [RelayCommand]
     void TS_CheckedDMTOENTER(ToggleSwitchBase? switchBase) => AddSwitch(switchBase, CommandItemType._DMTOENTER);
 

@@ -127,43 +127,33 @@ public partial class PageOCRViewModel : PageViewModelBase
         SetChecked(RISBNINV, CommandItemType._RISBNINV);
     }
 
-    private void AddCommandItem(ToggleSwitchBase? switchBase, CommandItemType type)
-    {
-        if (switchBase is null) return;
-        AddOrDeleteCommandItem?.Invoke(new CommandItem()
-        {
-            Name = type.ToString(), Value = $"{switchBase.Checked}",
-            Description = switchBase.Checked ? switchBase.OnText : switchBase.OffText
-        });
-    }
+    [RelayCommand]
+    void TS_CheckedPASENA(ToggleSwitchBase? switchBase) => AddSwitch(switchBase, CommandItemType._PASENA);
 
     [RelayCommand]
-    void TS_CheckedPASENA(ToggleSwitchBase? switchBase) => AddCommandItem(switchBase, CommandItemType._PASENA);
+    void TS_CheckedPASINV(ToggleSwitchBase? switchBase) => AddSwitch(switchBase, CommandItemType._PASINV);
 
     [RelayCommand]
-    void TS_CheckedPASINV(ToggleSwitchBase? switchBase) => AddCommandItem(switchBase, CommandItemType._PASINV);
+    void TS_CheckedPASANA(ToggleSwitchBase? switchBase) => AddSwitch(switchBase, CommandItemType._PASANA);
 
     [RelayCommand]
-    void TS_CheckedPASANA(ToggleSwitchBase? switchBase) => AddCommandItem(switchBase, CommandItemType._PASANA);
+    void TS_CheckedPASANAINV(ToggleSwitchBase? switchBase) => AddSwitch(switchBase, CommandItemType._PASANAINV);
 
     [RelayCommand]
-    void TS_CheckedPASANAINV(ToggleSwitchBase? switchBase) => AddCommandItem(switchBase, CommandItemType._PASANAINV);
+    void TS_CheckedRPFENA(ToggleSwitchBase? switchBase) => AddSwitch(switchBase, CommandItemType._RPFENA);
 
     [RelayCommand]
-    void TS_CheckedRPFENA(ToggleSwitchBase? switchBase) => AddCommandItem(switchBase, CommandItemType._RPFENA);
+    void TS_CheckedRPFINV(ToggleSwitchBase? switchBase) => AddSwitch(switchBase, CommandItemType._RPFINV);
 
     [RelayCommand]
-    void TS_CheckedRPFINV(ToggleSwitchBase? switchBase) => AddCommandItem(switchBase, CommandItemType._RPFINV);
+    void TS_CheckedRMEENA(ToggleSwitchBase? switchBase) => AddSwitch(switchBase, CommandItemType._RMEENA);
 
     [RelayCommand]
-    void TS_CheckedRMEENA(ToggleSwitchBase? switchBase) => AddCommandItem(switchBase, CommandItemType._RMEENA);
+    void TS_CheckedRMEINV(ToggleSwitchBase? switchBase) => AddSwitch(switchBase, CommandItemType._RMEINV);
 
     [RelayCommand]
-    void TS_CheckedRMEINV(ToggleSwitchBase? switchBase) => AddCommandItem(switchBase, CommandItemType._RMEINV);
+    void TS_CheckedRISBNENA(ToggleSwitchBase? switchBase) => AddSwitch(switchBase, CommandItemType._RISBNENA);
 
     [RelayCommand]
-    void TS_CheckedRISBNENA(ToggleSwitchBase? switchBase) => AddCommandItem(switchBase, CommandItemType._RISBNENA);
-
-    [RelayCommand]
-    void TS_CheckedRISBNINV(ToggleSwitchBase? switchBase) => AddCommandItem(switchBase, CommandItemType._RISBNINV);
+    void TS_CheckedRISBNINV(ToggleSwitchBase? switchBase) => AddSwitch(switchBase, CommandItemType._RISBNINV);
 }
