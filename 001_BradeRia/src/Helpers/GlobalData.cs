@@ -14,7 +14,7 @@ namespace BradeRia.Helpers
 
         public static AppConfig Config { get; private set; } = new();
 
-        public static string ConfigPath { get; set; } = Path.Combine(AppContext.BaseDirectory, "config.xml");
+        public static string ConfigPath { get; } = Path.Combine(AppContext.BaseDirectory, "config.xml");
 
         private static readonly XmlSerializer Serializer = new(typeof(AppConfig));
 
