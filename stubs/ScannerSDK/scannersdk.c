@@ -13,7 +13,11 @@
  * and the firmware calls give 0 on success; setters give ACK = 1; failures are negative.
  * Each setting is kept per scanner under its CommandItemType number (commanditemtype.h is
  * generated from the C# enum at build time); QueryCommandSetting answers with the stored value
- * as 1..4 big-endian bytes (setDecodeTimeOut/setMultiTimeOut keep ms/100). */
+ * as 1..4 big-endian bytes (setDecodeTimeOut/setMultiTimeOut keep ms/100).
+ * Setting codes: getBarCodeCmd(type, data) answers two bytes, data[0] and then the code type
+ * (type + data[0]) & 0x7F, kept to 7 bits so that a Code 128 or QR symbol carries it; so
+ * settings whose types differ by less than 128 get different code types. getQRBarCodeCmd(data)
+ * answers the same with type 0. */
 #define _DEFAULT_SOURCE
 #include <ctype.h>
 #include <pthread.h>
@@ -204,9 +208,8 @@ int setCodeDataSuffix(void *h, unsigned char a, unsigned char b) { (void)h; retu
 
 /* ---- setting barcodes: out[1] is the scanner family's barcode-command type byte ---- */
 int getBarCodeCmd(int type, const unsigned char *data, int cap, unsigned char *out, int *n) {
-  (void)type; (void)data;
-  if (!out || !n || cap < 2) return -1;
-  out[0] = 0x02; out[1] = 'A'; *n = 2;
+  if (!data || !out || !n || cap < 2) return -1;
+  out[0] = data[0]; out[1] = (unsigned char)((type + data[0]) & 0x7F); *n = 2;
   return 0;
 }
 int getQRBarCodeCmd(const unsigned char *data, int cap, unsigned char *out, int *n) { return getBarCodeCmd(0, data, cap, out, n); }

@@ -29,7 +29,7 @@ public class SettingsCodeTests
         var catalogue = App.Host.Services.GetRequiredService<XmlDataService>().Deserialize<DeviceRoot>(
             new Uri("avares://DALNERIX Scan Product Software/Assets/Datas/devicesinfoOffLine.xml"));
         page.LoadXmlSetting(catalogue.Devices[0].ChildDevices[0]);
-        page.InitSetting([new CommandItem { Name = "_128ENA", Value = "False" }, new CommandItem { Name = "_C39ENA", Value = "False" }]);
+        page.InitSetting([new CommandItem { Name = "_GRBVOL", Value = "2" }, new CommandItem { Name = "_GRBVLL", Value = "2" }]);
         foreach (var command in page.Commands) page.SelectCommands.Add(command);
         page.BarCode1DTitle = page.BarCode2DTitle = "设置条码";
         page.Create1DBarCodeCommand.Execute(null);
@@ -41,8 +41,11 @@ public class SettingsCodeTests
             Assert.StartsWith("2B 4E 2B 53 2D", code.BarCodeText);
             Assert.Equal(code.BarCodeText, BufferHelper.ByteToHEXString(System.Text.Encoding.UTF8.GetBytes(Decode(code.BarCodeImageBitmap))));
         }
-        Assert.Equal(["Code 128", "Code 39"], page.BarCode2DPathList.Select(c => c.Description));
+        Assert.Equal(["提示音音量", "提示音音调"], page.BarCode2DPathList.Select(c => c.Description));
         Assert.Equal(2, page.BarCode1DPathList.Count);
+        // Quiet and Low are both 2: the scanner's code type is what tells the two settings apart.
+        Assert.NotEqual(page.BarCode1DPathList[0].BarCodeText, page.BarCode1DPathList[1].BarCodeText);
+        Assert.NotEqual(page.BarCode2DPathList[0].BarCodeText, page.BarCode2DPathList[1].BarCodeText);
 
         // The page asks the desktop lifetime's main window for its save dialog.
         var dialogs = FileDialog.Use(new Window());
@@ -71,7 +74,7 @@ public class SettingsCodeTests
                 Assert.Equal(2, word.MainDocumentPart.ImageParts.Count());
                 if (!oneD)
                 {
-                    Assert.Contains("Code 39", text);
+                    Assert.Contains("提示音音调", text);
                     // QR codes keep their square shape in Word, or they no longer scan.
                     Assert.All(word.MainDocumentPart.Document.Descendants<DocumentFormat.OpenXml.Drawing.Wordprocessing.Extent>(), e => Assert.Equal(e.Cx, e.Cy));
                 }
