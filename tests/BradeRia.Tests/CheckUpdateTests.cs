@@ -6,6 +6,8 @@ using BradeRia.ViewModels;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
+using static BradeRia.Tests.TestKit;
+
 namespace BradeRia.Tests;
 
 public class CheckUpdateTests
@@ -21,11 +23,17 @@ public class CheckUpdateTests
     }
 
     [AvaloniaFact]
-    public async Task NewerVersionIsDownloadedByteForByte()
+    public async Task NewerVersionIsDownloadedByteForByteAndInstalledInPlaceOfTheProgram()
     {
         var package = Path.GetTempFileName();
-        File.WriteAllBytes(package, [1, 2, 3, 250]);
+        var marker = package + ".installed";
+        File.WriteAllText(package, $"#!/bin/sh\nsleep 1\necho installed > '{marker}'\n");
         using var server = StartServer("V9.9.9", package);
+        // Stands for the running program: a shell under the program's name, with a child of its own.
+        var program = Path.Combine(Directory.CreateTempSubdirectory().FullName, GlobalData.ApplicationName);
+        File.Copy("/bin/sh", program);
+        using var running = Process.Start(program, ["-c", $"sh -c 'sleep 1; echo alive > \"{marker}.child\"' & wait"]);
+        Until(() => Process.GetProcessesByName(GlobalData.ApplicationName).Length == 1);
         try
         {
             var vm = App.Host.Services.GetRequiredService<PCheckUpdateViewModel>();
@@ -37,10 +45,17 @@ public class CheckUpdateTests
             await vm.UpgradeNowCommand.ExecuteAsync(null);
             Assert.Equal(UpdateButtomState.INSTALL, vm.UpdateButtom);
             Assert.Equal(File.ReadAllBytes(package), File.ReadAllBytes(saved));
+
+            // Install now starts the package and ends the program alone: the package outlives it.
+            await vm.UpgradeNowCommand.ExecuteAsync(null);
+            Assert.True(running.HasExited);
+            Assert.False(File.Exists(marker));
+            Until(() => File.Exists(marker) && File.Exists(marker + ".child"));
         }
         finally
         {
             server.Kill();
+            running.Kill();
             GlobalData.Config.UpdateServer = null;
         }
     }

@@ -19,13 +19,13 @@ namespace BradeRia.Helpers
         }
 
         /// <summary>
-        /// Ends every process of that name.
+        /// Ends every process of that name, each alone: a program it started goes on running.
         /// </summary>
         public static async Task StopExecutAsync(string processName)
         {
             foreach (var process in Process.GetProcessesByName(processName))
             {
-                process.Kill(true);
+                process.Kill();
                 await process.WaitForExitAsync();
             }
         }

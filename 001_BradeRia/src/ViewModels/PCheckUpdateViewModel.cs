@@ -182,7 +182,7 @@ public partial class PCheckUpdateViewModel : ReactiveObject
         if (string.IsNullOrEmpty(updownPackagePath))
             return;
         ExecApp.StartExecutAsync(updownPackagePath, null, true, true);
-        await ExecApp.StopExecutAsync("DALNERIX Scanner Set");
+        await ExecApp.StopExecutAsync(GlobalData.ApplicationName);
     }
 }
 public class Data
