@@ -35,26 +35,28 @@ public class OnlineTests
         Assert.Equal(expected.Select(d => d.Name), vm.CurrentCommandSettings.Select(s => s.DeviceType));
     }
 
-    // A value written with ScannerInvoke reads back through GetAllScannerSetting, above one byte too.
+    // Values written with ScannerInvoke read back through GetAllScannerSetting, above one byte too.
     [AvaloniaFact]
     public void SettingWrittenWithScannerInvokeReadsBack()
     {
         var helper = Get<ScannerHelper>();
         var scanner = Get<ScannerSetting>();
-        void Write(string value)
+        var names = new[] { "_KBWDLY", "_128FNC1", "_MSICDA", "_QRCMINV" };
+        void Write(params string[] values)
         {
             Assert.Equal(0, scanner.OpenScanner("protocol=virtual serial port,model=BR5200,serialport=3,baudrate=9600"));
-            Assert.Equal((int)ScannerHelper.ScannerResult.ACK, helper.ScannerInvoke(new CommandItem { Name = "_KBWDLY", Value = value }));
+            for (var i = 0; i < names.Length; i++)
+                Assert.Equal((int)ScannerHelper.ScannerResult.ACK, helper.ScannerInvoke(new CommandItem { Name = names[i], Value = values[i] }));
             scanner.CloseScanner();
         }
-        Write("300");
+        Write("300", "True", "1", "True");
         try
         {
             var read = helper.GetAllScannerSetting("BR5200", "COM3");
             Until(() => read.IsCompleted);
-            Assert.Equal("300", read.Result.Items.Single(i => i.Name == "_KBWDLY").Value);
+            Assert.Equal(["300", "True", "1", "True"], names.Select(n => read.Result.Items.Single(i => i.Name == n).Value));
         }
-        finally { Write("0"); }
+        finally { Write("0", "False", "0", "False"); }
     }
 
     // The command page sends the typed text to the scanner on the chosen port and keeps the newest on top.

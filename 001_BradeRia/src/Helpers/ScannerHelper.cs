@@ -305,6 +305,9 @@ namespace BradeRia.Helpers
                     case DeviceSettingDto.CommandItemType._128FNC4:
                         _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetCode128FNC4({bool.Parse(Command.Value)})");
                         return ScannerSetting.SetCode128FNC4(bool.Parse(Command.Value));
+                    case DeviceSettingDto.CommandItemType._128FNC1:
+                        _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetCode128FNC1({bool.Parse(Command.Value)})");
+                        return ScannerSetting.SetCode128FNC1(bool.Parse(Command.Value));
                     case DeviceSettingDto.CommandItemType._C39ENA:
                         _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetCode39({bool.Parse(Command.Value)})");
                         return ScannerSetting.SetCode39(bool.Parse(Command.Value));
@@ -350,6 +353,9 @@ namespace BradeRia.Helpers
                     case DeviceSettingDto.CommandItemType._MSICHK:
                         _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetMSICheckBit({int.Parse(Command.Value)})");
                         return ScannerSetting.SetMSICheckBit(int.Parse(Command.Value));
+                    case DeviceSettingDto.CommandItemType._MSICDA:
+                        _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetMSICheckBitAlgorithm({int.Parse(Command.Value)})");
+                        return ScannerSetting.SetMSICheckBitAlgorithm(int.Parse(Command.Value));
                     case DeviceSettingDto.CommandItemType._MSITCK:
                         _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetMSITransmitCheckBit({bool.Parse(Command.Value)})");
                         return ScannerSetting.SetMSITransmitCheckBit(bool.Parse(Command.Value));
@@ -401,6 +407,9 @@ namespace BradeRia.Helpers
                     case DeviceSettingDto.CommandItemType._QRCINV:
                         _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetQRCodeInverse({bool.Parse(Command.Value)})");
                         return ScannerSetting.SetQRCodeInverse(bool.Parse(Command.Value));
+                    case DeviceSettingDto.CommandItemType._QRCMINV:
+                        _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetMicroQRCodeInverse({bool.Parse(Command.Value)})");
+                        return ScannerSetting.SetMicroQRCodeInverse(bool.Parse(Command.Value));
                     case DeviceSettingDto.CommandItemType._QRCMCR:
                         _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetMicroQRCode({bool.Parse(Command.Value)})");
                         return ScannerSetting.SetMicroQRCode(bool.Parse(Command.Value));
@@ -659,6 +668,7 @@ namespace BradeRia.Helpers
                 CommandSetting.Items.Add(GetIntCommandItem(DeviceSettingDto.CommandItemType._C11CHK));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._C11TCK));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._128ENA));
+                CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._128FNC1));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._128FNC4));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._C39ENA));
                 CommandSetting.Items.Add(GetIntCommandItem(DeviceSettingDto.CommandItemType._C39CHK));
@@ -708,6 +718,7 @@ namespace BradeRia.Helpers
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._S25ENA));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._MSIENA));
                 CommandSetting.Items.Add(GetIntCommandItem(DeviceSettingDto.CommandItemType._MSICHK));
+                CommandSetting.Items.Add(GetIntCommandItem(DeviceSettingDto.CommandItemType._MSICDA));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._MSITCK));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._RSSENA));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._RSSTAI));
@@ -717,6 +728,7 @@ namespace BradeRia.Helpers
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._MPDENA));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._QRCENA));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._QRCINV));
+                CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._QRCMINV));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._QRCMCR));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._DMCENA));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._DMCDOU));
