@@ -25,15 +25,16 @@ public class CheckUpdateTests
     [AvaloniaFact]
     public async Task NewerVersionIsDownloadedByteForByteAndInstalledInPlaceOfTheProgram()
     {
+        // Stands for the running program: a shell under the program's name, with a child of its own.
+        // The child, like the package, writes its marker once the program is gone.
         var package = Path.GetTempFileName();
         var marker = package + ".installed";
-        File.WriteAllText(package, $"#!/bin/sh\nsleep 1\necho installed > '{marker}'\n");
-        using var server = StartServer("V9.9.9", package);
-        // Stands for the running program: a shell under the program's name, with a child of its own.
         var program = Path.Combine(Directory.CreateTempSubdirectory().FullName, GlobalData.ApplicationName);
         File.Copy("/bin/sh", program);
-        using var running = Process.Start(program, ["-c", $"sh -c 'sleep 1; echo alive > \"{marker}.child\"' & wait"]);
+        using var running = Process.Start(program, ["-c", $"sh -c \"while kill -0 $$; do sleep 0.1; done 2>/dev/null; echo alive > '{marker}.child'\" & wait"]);
         Until(() => Process.GetProcessesByName(GlobalData.ApplicationName).Length == 1);
+        File.WriteAllText(package, $"#!/bin/sh\nwhile kill -0 {running.Id}; do sleep 0.1; done 2>/dev/null\necho installed > '{marker}'\n");
+        using var server = StartServer("V9.9.9", package);
         try
         {
             var vm = App.Host.Services.GetRequiredService<PCheckUpdateViewModel>();
@@ -49,7 +50,6 @@ public class CheckUpdateTests
             // Install now starts the package and ends the program alone: the package outlives it.
             await vm.UpgradeNowCommand.ExecuteAsync(null);
             Assert.True(running.HasExited);
-            Assert.False(File.Exists(marker));
             Until(() => File.Exists(marker) && File.Exists(marker + ".child"));
         }
         finally
