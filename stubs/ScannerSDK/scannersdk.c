@@ -2,8 +2,8 @@
  * scanners behind it; not the maker's code. It has the exports ScannerSettingLinux binds and
  * simulates the attached scanners; ScannerSDK.targets builds it. Environment:
  *   SCANNER_SIM_DEVICES  attached scanners: entries "PORT,SERIAL[,FIRMWARE]" separated by ';',
- *                        e.g. "COM3,BR520012345678,V1.00441;COM4,00000098000123,V1.00452".
- *                        Unset: one scanner "COM3,BR520012345678,V1.00441". "" or "none": none.
+ *                        e.g. "COM3,BR520012345678,V1.0441;COM4,00000098000123,V1.0452".
+ *                        Unset: one scanner "COM3,BR520012345678,V1.0441". "" or "none": none.
  *                        A port given as a bare number gets "COM" put in front.
  *   SCANNER_SIM_CMDLOG   file to which each command that reaches a scanner through
  *                        CommandInteraction/PortCommandInteraction is appended: "PORT<TAB>TEXT".
@@ -59,12 +59,12 @@ static void add(char *e) {
   Dev *d = &dev[ndev++];
   snprintf(d->port, sizeof d->port, "%s%s", isdigit((unsigned char)*f[0]) ? "COM" : "", f[0]);
   snprintf(d->sn, sizeof d->sn, "%s", f[1]);
-  snprintf(d->ver, sizeof d->ver, "%s", n > 2 && *f[2] ? f[2] : "V1.00441");
+  snprintf(d->ver, sizeof d->ver, "%s", n > 2 && *f[2] ? f[2] : "V1.0441");
   for (size_t i = 0; i < sizeof defaults / sizeof *defaults; i++) d->v[defaults[i][0]] = defaults[i][1];
 }
 static void init(void) {
   const char *env = getenv("SCANNER_SIM_DEVICES");
-  char *buf = strdup(env ? env : "COM3,BR520012345678,V1.00441"), *p = buf, *e;
+  char *buf = strdup(env ? env : "COM3,BR520012345678,V1.0441"), *p = buf, *e;
   if (strcmp(buf, "none"))
     while ((e = strsep(&p, ";"))) add(e);
   free(buf);

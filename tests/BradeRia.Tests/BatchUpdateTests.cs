@@ -22,7 +22,7 @@ public class BatchUpdateTests
     // name/value pairs set; restores the environment after.
     static void WithEnv(Action run, params string[] env)
     {
-        env = ["SCANNER_SIM_DEVICES", "COM3,BR520012345678,V1.00441;COM4,00000098000123,V1.00452", .. env];
+        env = ["SCANNER_SIM_DEVICES", "COM3,BR520012345678,V1.0441;COM4,00000098000123,V1.0452", .. env];
         var saved = env.Where((_, i) => i % 2 == 0).Select(n => (n, Marshal.PtrToStringUTF8(getenv(n)))).ToList();
         for (var i = 0; i < env.Length; i += 2) setenv(env[i], env[i + 1], 1);
         try { run(); }

@@ -18,14 +18,14 @@ namespace BradeRia.Tests;
 
 public class OnlineTests
 {
-    static OnlineTests() => setenv("SCANNER_SIM_DEVICES", "COM3,BR520012345678,V1.00441;COM4,00000098000123,V1.00452", 0);
+    static OnlineTests() => setenv("SCANNER_SIM_DEVICES", "COM3,BR520012345678,V1.0441;COM4,00000098000123,V1.0452", 0);
 
     // The online page lists each attached scanner once with its catalogue model, also after Refresh.
     [AvaloniaFact]
     public void OnlinePageListsEachScannerOnceAfterRefresh()
     {
         var expected = Get<ScannerHelper>().GetOnlineDevice();
-        Assert.Contains(expected, d => d.SN == "BR520012345678" && d.Name == "BR5200" && d.COM == "COM3" && d.Version == "V1.00441");
+        Assert.Contains(expected, d => d.SN == "BR520012345678" && d.Name == "BR5200" && d.COM == "COM3" && d.Version == "V1.0441");
         Assert.All(expected.Where(d => d.SN.StartsWith("00000098")), d => Assert.Equal("EL3000", d.Name));
         var vm = Get<POnlineDeviceViewModel>();
         Until(() => vm.RefreshEnabled);

@@ -102,7 +102,7 @@ namespace BradeRia.ViewModels
                 // The settings read and the open below run once per device.
                 List<DeviceDetails> DeviceList = _scannerHelper.GetOnlineDevice();
 
-                if (DeviceList != null &&  DeviceList.Count != 0)
+                if (DeviceList != null &&  DeviceList.Count != 0 && !DeviceList.Any(r => int.Parse(new string(r.Version.Skip(3).Take(4).ToArray())) < 441))
                 {
                     foreach (var Device in DeviceList)
                     {
@@ -137,7 +137,7 @@ namespace BradeRia.ViewModels
                         await Messenger.Send(new ShowMessageBoxMessage()
                         {
                             Title = "ID_STRING_TIPS".GetLanguage(GlobalVariable),
-                            Message = "ID_STRING_SCANNER_NOT_FOUND".GetLanguage(GlobalVariable),
+                            Message = "ID_STRING_SCANNER_NOT_SN".GetLanguage(GlobalVariable),
                             ButtonDefinitions = ButtonEnum.Ok,
                             Icon = MsBox.Avalonia.Enums.Icon.None
                         });
@@ -154,7 +154,7 @@ namespace BradeRia.ViewModels
                         await Messenger.Send(new ShowMessageBoxMessage()
                         {
                             Title = "ID_STRING_TIPS".GetLanguage(GlobalVariable),
-                            Message = "ID_STRING_SCANNER_NOT_SN".GetLanguage(GlobalVariable),
+                            Message = "ID_STRING_SCANNER_NOT_FOUND".GetLanguage(GlobalVariable),
                             ButtonDefinitions = ButtonEnum.Ok,
                             Icon = MsBox.Avalonia.Enums.Icon.None
                         });
@@ -164,9 +164,9 @@ namespace BradeRia.ViewModels
             catch (Exception ex)
             {
                 Console.WriteLine($"加载在线设备发生错误:" + ex.Message);
-                // The message is shown only if no settings were read before the failure. Loading
-                // and RefreshEnabled are not reset here, so after an exception they stay as set at
-                // the start.
+                RefreshEnabled = true;
+                Loading = false;
+                // The message is shown only if no settings were read before the failure.
                 if (CurrentCommandSettings == null || CurrentCommandSettings.Count == 0)
                 {
                     await Messenger.Send(new ShowMessageBoxMessage()
