@@ -60,6 +60,40 @@ public class CheckUpdateTests
         }
     }
 
+    // A download the server refuses, or a server that is gone, says so and leaves the download on offer.
+    [AvaloniaFact]
+    public async Task AFailedDownloadSaysSoAndCanBeTriedAgain()
+    {
+        var window = AppTests.ShowMainWindow();
+        var package = Path.GetTempFileName();
+        using var server = StartServer("V9.9.9", package);
+        try
+        {
+            var vm = App.Host.Services.GetRequiredService<PCheckUpdateViewModel>();
+            File.Delete(Path.Combine(App.Host.Services.GetRequiredService<DownloadConfig>().DownloadDirect, GlobalData.ApplicationName + " V9.9.9.exe"));
+            await vm.UpgradeNowCommand.ExecuteAsync(null);
+            File.Delete(package);
+            foreach (var serverGone in new[] { false, true })
+            {
+                if (serverGone)
+                {
+                    server.Kill();
+                    server.WaitForExit();
+                }
+                var click = vm.UpgradeNowCommand.ExecuteAsync(null);
+                Until(() => window.OwnedWindows.Count > 0);
+                window.OwnedWindows[0].Close();
+                await click;
+                Assert.Equal(UpdateButtomState.NEWVERSION, vm.UpdateButtom);
+            }
+        }
+        finally
+        {
+            server.Kill();
+            GlobalData.Config.UpdateServer = null;
+        }
+    }
+
     [AvaloniaFact]
     public async Task SameVersionOffersNothingNewer()
     {

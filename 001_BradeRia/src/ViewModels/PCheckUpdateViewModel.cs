@@ -78,17 +78,30 @@ public partial class PCheckUpdateViewModel : ReactiveObject
     [RelayCommand]
     private async Task UpgradeNow()
     {
-        switch (UpdateButtom)
+        try
         {
-            case UpdateButtomState.CHECKUPDATE:
-                await GetNewPackage();
-                break;
-            case UpdateButtomState.NEWVERSION:
-                await UpdownPackage();
-                break;
-            case UpdateButtomState.INSTALL:
-                await InstallPackage();
-                break;
+            switch (UpdateButtom)
+            {
+                case UpdateButtomState.CHECKUPDATE:
+                    await GetNewPackage();
+                    break;
+                case UpdateButtomState.NEWVERSION:
+                    await UpdownPackage();
+                    break;
+                case UpdateButtomState.INSTALL:
+                    await InstallPackage();
+                    break;
+            }
+        }
+        catch (Exception e) when (e is HttpRequestException or TaskCanceledException)
+        {
+            await Im.Send(new ShowMessageBoxMessage
+            {
+                Title = "ID_STRING_TIPS".GetLanguage(Gv),
+                Message = "ID_STRING_UPDATE_INFO_GETSERVER".GetLanguage(Gv),
+                ButtonDefinitions = ButtonEnum.Ok,
+                Icon = Icon.None
+            });
         }
     }
     private async Task GetNewPackage()
@@ -164,17 +177,22 @@ public partial class PCheckUpdateViewModel : ReactiveObject
                     });
                     return;
                 }
+                // Written under another name first, so only a whole package ever stands at the path.
                 using (var stream = resp.Content.ReadAsStream())
                 {
-                    using (var fs = new FileStream(updownPackagePath, FileMode.OpenOrCreate, FileAccess.Write))
+                    using (var fs = new FileStream(updownPackagePath + ".part", FileMode.Create, FileAccess.Write))
                         stream.CopyTo(fs);
                 }
+                File.Move(updownPackagePath + ".part", updownPackagePath, true);
                 UpdateButtom = UpdateButtomState.INSTALL;
             }
         }
         finally
         {
             Loading = false;
+            // A download that did not finish stays on offer.
+            if (UpdateButtom == UpdateButtomState.LOADING)
+                UpdateButtom = UpdateButtomState.NEWVERSION;
         }
     }
     private async Task InstallPackage()
