@@ -96,6 +96,20 @@ public class SettingsPagesTests
         Assert.Equal((command, value), (item.Name, item.Value));
     }
 
+    // A model whose options lack the interface list and the beep switches still gets its pages.
+    [AvaloniaFact]
+    public void AModelWithoutSomeSettingsStillGetsItsPages()
+    {
+        var device = new DeviceDetails { Name = "BR0000", Type = "Wired", Link = "Options_None.xml" };
+        var communications = Get<PageCommunicationsViewModel>();
+        communications.LoadXmlSetting(device);
+        Assert.Null(communications.SelectINTERF);
+        var settings = Get<PageDeviceSettingsViewModel>();
+        settings.LoadXmlSetting(device);
+        settings.InitSetting([], [new CommandItem { Name = "_PWBENA", Value = "True" }]);
+        Assert.Null(settings.PWBENA);
+    }
+
     // What the program shows: the binding of a Scanning Options text box reports the attribute's
     // message, and only an in-range value reaches the changed list.
     [AvaloniaFact]
@@ -158,21 +172,35 @@ public class SettingsPagesTests
         }
     }
 
+    // Shown on its page: the picture joins the list, and the capture button comes back, also when
+    // the scanner has gone from its port.
     [AvaloniaFact]
     public void ImagingTakesAPictureFromTheScanner()
     {
         var page = Get<PageIMAGINGViewModel>();
-        page.LoadXmlSetting(new DeviceDetails { Name = "BR5200", COM = "COM3" });
+        var window = new Window { Content = new PageIMAGINGView { DataContext = page } };
+        window.Show();
+        void Capture(string com)
+        {
+            page.LoadXmlSetting(new DeviceDetails { Name = "BR5200", COM = com });
+            page.GetImage();
+            Settle(100);
+            for (var end = DateTime.Now.AddSeconds(20); !page.IsGetImage && DateTime.Now < end;) Settle(100);
+            Assert.True(page.IsGetImage);
+        }
         try
         {
-            page.GetImage();
-            for (var end = DateTime.Now.AddSeconds(20); !page.IsGetImage && DateTime.Now < end;) Settle(100);
+            Capture("COM3");
             var image = Assert.Single(page.ImageBitmapList).Image;
             Assert.Equal((640, 480), (image.PixelSize.Width, image.PixelSize.Height));
             Assert.Same(image, page.ImageBitmap.Image);
+            Assert.Single(window.GetLogicalDescendants().OfType<ListBox>().Single().GetRealizedContainers());
+            Capture("COM9");
+            Assert.Empty(page.ImageBitmapList);
         }
         finally
         {
+            window.Close();
             page.ImageBitmapList.Clear();
         }
     }

@@ -124,7 +124,8 @@ namespace BradeRia.ViewModels.Pages
             try
             {
                 // Capture runs off the UI thread. Exceptions inside this task are not caught by
-                // the surrounding try, which only covers scheduling the task.
+                // the surrounding try, which only covers scheduling the task; the continuation
+                // logs them and gives the capture buttons back.
                 Task.Run(() =>
                 {
                     // IsGetImage stays false for the whole run and is set back to true at the end.
@@ -180,7 +181,7 @@ namespace BradeRia.ViewModels.Pages
                                 {
                                     // This runs even after a decode failure. AddImage skips a null
                                     // bitmap, so a bad frame adds nothing.
-                                    AddImage(result);
+                                    Dispatcher.UIThread.Invoke(() => AddImage(result));
                                     Task.Delay(2000).Wait();
                                 }
                         }
@@ -194,7 +195,11 @@ namespace BradeRia.ViewModels.Pages
                     }
                     IsGetImage = true;
 
-                });
+                }).ContinueWith(t =>
+                {
+                    _logHelper.WriteDebug(nameof(PageIMAGINGViewModel), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\r\n" + "发生错误" + t.Exception?.InnerException?.Message);
+                    IsGetImage = true;
+                }, TaskContinuationOptions.OnlyOnFaulted);
                
             }
             catch (Exception e)
@@ -258,7 +263,7 @@ namespace BradeRia.ViewModels.Pages
                                 }
                                 finally
                                 {
-                                    AddImage(result);
+                                    Dispatcher.UIThread.Invoke(() => AddImage(result));
                                     // The 2 s wait sets the pace, so at most one frame is taken
                                     // about every two seconds.
                                     Task.Delay(2000).Wait();
@@ -274,7 +279,11 @@ namespace BradeRia.ViewModels.Pages
                     }
                     IsGetImage = true;
 
-                });
+                }).ContinueWith(t =>
+                {
+                    _logHelper.WriteDebug(nameof(PageIMAGINGViewModel), DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\r\n" + "获取图像(多次)发生错误" + t.Exception?.InnerException?.Message);
+                    IsGetImage = true;
+                }, TaskContinuationOptions.OnlyOnFaulted);
 
             }
             catch (Exception e)
@@ -297,10 +306,7 @@ namespace BradeRia.ViewModels.Pages
                     // A folder named by the second, for example 20240101-093005, keeps each save
                     // apart. Two saves in the same second write into the same folder.
                     string timestamp = DateTime.Now.ToString("yyyyMMdd-HHmmss");
-                    // Path.AbsolutePath is URI-escaped, for example a space becomes %20, so the
-                    // combined path is unescaped before the folder is created.
-                    string newFolderPath = System.IO.Path.Combine((folder as IStorageFolder).Path.AbsolutePath, timestamp);
-                    newFolderPath = Uri.UnescapeDataString(newFolderPath);
+                    string newFolderPath = System.IO.Path.Combine((folder as IStorageFolder).Path.LocalPath, timestamp);
                     System.IO.Directory.CreateDirectory(newFolderPath);
                    
                     // Files are numbered 1.png, 2.png and so on, in list order with newest first,
@@ -313,7 +319,6 @@ namespace BradeRia.ViewModels.Pages
                         if (item?.Selected == false) continue;
                         string newFileName = $"{index}.png";
                         string newFilePath = System.IO.Path.Combine(newFolderPath, newFileName);
-                        newFilePath = Uri.UnescapeDataString(newFilePath);
                         item?.Image?.Save(newFilePath);
                         index++;
                     }
@@ -337,8 +342,9 @@ namespace BradeRia.ViewModels.Pages
             {
                 ImageSaveModel a = new ImageSaveModel() { Image = bitmap };
                 // At most ten images are kept. When the list is full, the oldest one, which is
-                // last, is dropped before the new one goes in at the front.
+                // last, is disposed and dropped before the new one goes in at the front.
                 if (ImageBitmapList.Count>= 10) {
+                    ImageBitmapList[^1].Image?.Dispose();
                     ImageBitmapList.RemoveAt(ImageBitmapList.Count -1);
                 }
                 ImageBitmapList.Insert(0, a);
