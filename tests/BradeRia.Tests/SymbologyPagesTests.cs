@@ -74,6 +74,29 @@ public class SymbologyPagesTests
         Assert.Equal(value, change.Value);
     }
 
+    // An add-on turned off on a model whose options lack the "must have an add-on" switch is still
+    // recorded.
+    [AvaloniaTheory]
+    [InlineData(typeof(PageEANCodesViewModel), "E13AD2")]
+    [InlineData(typeof(PageEANCodesViewModel), "E13AD5")]
+    [InlineData(typeof(PageEANCodesViewModel), "EA8AD2")]
+    [InlineData(typeof(PageEANCodesViewModel), "EA8AD5")]
+    [InlineData(typeof(PageUPCCodesViewModel), "UPAAD2")]
+    [InlineData(typeof(PageUPCCodesViewModel), "UPAAD5")]
+    [InlineData(typeof(PageUPCCodesViewModel), "UPEAD2")]
+    [InlineData(typeof(PageUPCCodesViewModel), "UPEAD5")]
+    public void AnAddOnTurnedOffWithoutItsRequiredSwitchIsRecorded(Type pageType, string setting)
+    {
+        var page = (PageViewModelBase)App.Host.Services.GetRequiredService(pageType);
+        var changes = new List<CommandItem>();
+        page.AddOrDeleteCommandItem = changes.Add;
+        var toggle = new ToggleSwitchBase { Checked = false };
+        pageType.GetProperty(setting).SetValue(page, toggle);
+        ((System.Windows.Input.ICommand)pageType.GetProperty("TS_Checked" + setting + "Command").GetValue(page)).Execute(toggle);
+        var change = Assert.Single(changes);
+        Assert.Equal(("_" + setting, "False"), (change.Name, change.Value));
+    }
+
     [AvaloniaFact]
     public void ConvertersFollowTheirBindings()
     {

@@ -39,13 +39,12 @@ public class PageCommunicationsViewModel : PageViewModelBase
     {
         // For wired devices, interface keys 3, 6, 7 and 8 are removed before the list is shown.
         List<KeyValueBase> list_interf = XmlDataService.GetCommandForKeyValue("ID_STLIST_INTERF", device.Link);
-        if (device.Type == "Wired")
+        if (device.Type == "Wired" && list_interf != null)
         {
             var removeItems = list_interf.Where(t => t.Key == "3" || t.Key == "6" || t.Key == "7"||t.Key=="8").ToList();
             list_interf.Remove(removeItems);
         }
 
-        // Checked only after the wired filter has already used the list.
         if (list_interf != null)
         {
             INTERFS.Clear();

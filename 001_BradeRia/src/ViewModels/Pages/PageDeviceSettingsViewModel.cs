@@ -247,11 +247,11 @@ public partial class PageDeviceSettingsViewModel : PageViewModelBase
         // With no item in either source the switch falls back to "false". Convert.ToBoolean
         // accepts "True"/"False" in any case with surrounding spaces, which is what the toggle
         // handlers write, but throws FormatException on any other text.
-        PWBENA!.Checked = Convert.ToBoolean(dcmds.FirstOrDefault(a => a.Name == CommandItemType._PWBENA.ToString())?.Value ?? 
+        if (PWBENA != null) PWBENA.Checked = Convert.ToBoolean(dcmds.FirstOrDefault(a => a.Name == CommandItemType._PWBENA.ToString())?.Value ?? 
             cs.FirstOrDefault(a => a.Name == CommandItemType._PWBENA.ToString())?.Value ?? "false");
-        GRBENA!.Checked = Convert.ToBoolean(dcmds.FirstOrDefault(a => a.Name == CommandItemType._GRBENA.ToString())?.Value ?? 
+        if (GRBENA != null) GRBENA.Checked = Convert.ToBoolean(dcmds.FirstOrDefault(a => a.Name == CommandItemType._GRBENA.ToString())?.Value ?? 
             cs.FirstOrDefault(a => a.Name == CommandItemType._GRBENA.ToString())?.Value ?? "false");
-        GRVENA!.Checked = Convert.ToBoolean(dcmds.FirstOrDefault(a => a.Name == CommandItemType._GRVENA.ToString())?.Value ?? 
+        if (GRVENA != null) GRVENA.Checked = Convert.ToBoolean(dcmds.FirstOrDefault(a => a.Name == CommandItemType._GRVENA.ToString())?.Value ?? 
             cs.FirstOrDefault(a => a.Name == CommandItemType._GRVENA.ToString())?.Value ?? "false");
 
         // Picks the first list entry whose Key equals a stored value. If no entry matches in

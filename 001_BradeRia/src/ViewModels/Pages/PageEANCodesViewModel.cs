@@ -196,7 +196,7 @@ public partial class PageEANCodesViewModel : PageViewModelBase
     private void TS_CheckedE13AD2(ToggleSwitchBase switchBase)
     {
         if (switchBase == null) return;
-        if (!switchBase.Checked) MHE13AD5.Checked = false;
+        if (!switchBase.Checked && MHE13AD5 != null) MHE13AD5.Checked = false;
         AddOrDeleteCommandItem?.Invoke(new CommandItem()
         {
             Name = CommandItemType._E13AD2.ToString(),
@@ -219,7 +219,7 @@ public partial class PageEANCodesViewModel : PageViewModelBase
     private void TS_CheckedE13AD5(ToggleSwitchBase switchBase)
     {
         if (switchBase == null) return;
-        if (!switchBase.Checked) MHE13AD5.Checked = false;
+        if (!switchBase.Checked && MHE13AD5 != null) MHE13AD5.Checked = false;
         AddOrDeleteCommandItem?.Invoke(new CommandItem()
         {
             Name = CommandItemType._E13AD5.ToString(),
@@ -253,7 +253,7 @@ public partial class PageEANCodesViewModel : PageViewModelBase
     private void TS_CheckedEA8AD2(ToggleSwitchBase switchBase)
     {
         if (switchBase == null) return;
-        if (!switchBase.Checked) MHEA8AD5.Checked = false;
+        if (!switchBase.Checked && MHEA8AD5 != null) MHEA8AD5.Checked = false;
         AddOrDeleteCommandItem?.Invoke(new CommandItem()
         {
             Name = CommandItemType._EA8AD2.ToString(),
@@ -276,7 +276,7 @@ public partial class PageEANCodesViewModel : PageViewModelBase
     private void TS_CheckedEA8AD5(ToggleSwitchBase switchBase)
     {
         if (switchBase == null) return;
-        if (!switchBase.Checked) MHEA8AD5.Checked = false;
+        if (!switchBase.Checked && MHEA8AD5 != null) MHEA8AD5.Checked = false;
         AddOrDeleteCommandItem?.Invoke(new CommandItem()
         {
             Name = CommandItemType._EA8AD5.ToString(),

@@ -307,9 +307,9 @@ namespace BradeRia.ViewModels.Pages
         private void TS_CheckedUPAAD2(ToggleSwitchBase switchBase)
         {
             if (switchBase == null) return;
-            // When this add-on is turned off, the MHUPAAD5 switch is cleared before the command is
-            // recorded. MHUPAAD5 must be loaded here, because this dereference has no null check.
-            if (!switchBase.Checked)
+            // When this add-on is turned off, the MHUPAAD5 switch, where the model has it, is
+            // cleared before the command is recorded.
+            if (!switchBase.Checked && MHUPAAD5 != null)
                 MHUPAAD5.Checked = false;
             this.AddOrDeleteCommandItem?.Invoke(new DeviceSettingDto.CommandItem()
             {
@@ -338,7 +338,7 @@ namespace BradeRia.ViewModels.Pages
         {
             if (switchBase == null) return;
             // Turning this add-on off clears MHUPAAD5 in the same way.
-            if (!switchBase.Checked)
+            if (!switchBase.Checked && MHUPAAD5 != null)
                 MHUPAAD5.Checked = false;
             this.AddOrDeleteCommandItem?.Invoke(new DeviceSettingDto.CommandItem()
             {
@@ -399,9 +399,9 @@ namespace BradeRia.ViewModels.Pages
         private void TS_CheckedUPEAD2(ToggleSwitchBase switchBase)
         {
             if (switchBase == null) return;
-            // When this add-on is turned off, MHUPEAD5 is cleared before the command is recorded.
-            // MHUPEAD5 must be non-null here.
-            if (!switchBase.Checked)
+            // When this add-on is turned off, MHUPEAD5, where the model has it, is cleared before
+            // the command is recorded.
+            if (!switchBase.Checked && MHUPEAD5 != null)
                 MHUPEAD5.Checked = false;
             this.AddOrDeleteCommandItem?.Invoke(new DeviceSettingDto.CommandItem()
             {
@@ -429,7 +429,7 @@ namespace BradeRia.ViewModels.Pages
         {
             if (switchBase == null) return;
             // Turning this add-on off clears MHUPEAD5 in the same way.
-            if (!switchBase.Checked)
+            if (!switchBase.Checked && MHUPEAD5 != null)
                 MHUPEAD5.Checked = false;
             this.AddOrDeleteCommandItem?.Invoke(new DeviceSettingDto.CommandItem()
             {
