@@ -73,6 +73,20 @@ public class DeviceSettingTests
         return settings;
     }
 
+    // The screen reloaded for the other kind of device keeps one of each quick setting, format and code type.
+    [AvaloniaFact]
+    public void ReloadingTheScreenKeepsOneOfEachListEntry()
+    {
+        var settings = Get<PDeviceSettingViewModel>();
+        Until(() => settings.FirstLevelMenus.Count > 0);
+        var counts = (settings.QuickConfigs.Count, settings.MediaFormats.Count, settings.BarCodeTypes.Count);
+        Assert.True(counts.Item1 > 0 && counts.Item2 > 0 && counts.Item3 > 0);
+        var offline = settings.FirstLevelMenus.Count;
+        settings.IsOnlineDevice = true;
+        Until(() => settings.FirstLevelMenus.Count > offline);
+        Assert.Equal(counts, (settings.QuickConfigs.Count, settings.MediaFormats.Count, settings.BarCodeTypes.Count));
+    }
+
     // A switch changed on the page, saved to a file, loaded on a fresh screen: the same changed list.
     [AvaloniaFact]
     public async Task SavedSettingsLoadOnAFreshScreenAsTheSameChanges()

@@ -36,7 +36,7 @@ namespace BradeRia.Helpers
 
         public void Save<T>(T data, string path)
         {
-            using var writer = new StreamWriter(Uri.UnescapeDataString(path));
+            using var writer = new StreamWriter(path);
             new XmlSerializer(typeof(T)).Serialize(writer, data);
         }
 

@@ -216,6 +216,9 @@ namespace BradeRia.ViewModels
             
             if (ccfgxml != null)
             {
+                QuickConfigs.Clear();
+                MediaFormats.Clear();
+                BarCodeTypes.Clear();
                 if (ccfgxml.QuickConfigRoot != null && ccfgxml.QuickConfigRoot?.QuickConfigs != null)
                     QuickConfigs.AddRange(ccfgxml.QuickConfigRoot.QuickConfigs!.Select(s =>
                     {
@@ -422,7 +425,7 @@ namespace BradeRia.ViewModels
                 var file = await DoSaveFilePickerAsync();
                 // A cancelled picker returns null, and nothing is written.
                 if (file != null)
-                    XmlDataService.Save(setting, file.Path.AbsolutePath);
+                    XmlDataService.Save(setting, file.Path.LocalPath);
             }
             catch (Exception e)
             {
@@ -649,15 +652,20 @@ namespace BradeRia.ViewModels
                 }
                     
                 // Commands go out 800 ms apart, one at a time. The loop stops at the first reply
-                // that is not ACK.
-                foreach (var item in commands)
+                // that is not ACK; the scanner is closed either way.
+                try
                 {
-                    Task.Delay(800).Wait();
-                    var result = _scannerHelper.ScannerInvoke(item);
-                    if (result != (int)ScannerHelper.ScannerResult.ACK) return;
+                    foreach (var item in commands)
+                    {
+                        Task.Delay(800).Wait();
+                        var result = _scannerHelper.ScannerInvoke(item);
+                        if (result != (int)ScannerHelper.ScannerResult.ACK) return;
+                    }
                 }
-                
-                ScannerSetting.CloseScanner();
+                finally
+                {
+                    ScannerSetting.CloseScanner();
+                }
                 
                 // 修改CurrentCommandSetting，以便保存到文件或恢复出厂设置
                 foreach (var item in Commands)
