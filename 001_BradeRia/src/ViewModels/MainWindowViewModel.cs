@@ -140,8 +140,8 @@ namespace BradeRia.ViewModels
                 .ObserveOn(RxApp.MainThreadScheduler)
                 .Subscribe(x =>
                 {
-                    batchUpdateNew.IsIntoAble = StringEx.GetLanguage("ID_BATCH_CANTINTO", GlobalVariable);
-                    batchUpdateNew.TitleText = "< " + StringEx.GetLanguage("ID_STRING_BATCHUPDATE", GlobalVariable);
+                    batchUpdateNew.IsIntoAble = StringEx.GetLanguage("ID_BATCH_CANTINTO", x);
+                    batchUpdateNew.TitleText = "< " + StringEx.GetLanguage("ID_STRING_BATCHUPDATE", x);
                 });
             // Shows the same page type as BtnBatchUpdateNew; the only difference is the throttled
             // title update.

@@ -222,8 +222,8 @@ namespace BradeRia.ViewModels
                 var file = await DoOpenFilePickerAsync();
                 if (file is { })
                 {
-                    // The path is shown as soon as the file exists. If the size check then throws,
-                    // the catch swallows it and this path stays set.
+                    // The path is shown as soon as the file exists, and cleared again when the size
+                    // check fails.
                     if (File.Exists(file.Path.LocalPath))
                     {
                         ShowSelectFilePath = file.Path.LocalPath;
@@ -244,6 +244,7 @@ namespace BradeRia.ViewModels
                     }
                     else
                     {
+                        ShowSelectFilePath = null;
                         throw new Exception("File exceeded 1MB limit.");
                     }
                 }
@@ -276,6 +277,7 @@ namespace BradeRia.ViewModels
                     }
                     else
                     {
+                        ShowSelectFilePathJZ = null;
                         throw new Exception("File exceeded 1MB limit.");
                     }
                 }
@@ -365,7 +367,8 @@ namespace BradeRia.ViewModels
                     itemJZ = new UpdateItem() { BytesLoaded = 0 };
                     UpdateItems.Add(itemJZ);
                     IsIntoAbleJZ = StringEx.GetLanguage("ID_BATCH_INTO", GlobalVariable);
-                    int? processStatus = null;
+                    // A failed init or update is reported like a failed poll, and nothing is polled.
+                    int? processStatus = result;
 
                     // Polling runs on a worker thread so the UI stays responsive while the loop
                     // waits 100 ms between reads.
@@ -375,7 +378,7 @@ namespace BradeRia.ViewModels
 
                         // The loop ends once the reported progress reaches 100. A null result
                         // compares false, so `bytesLoaded < 100` is false and the loop also stops.
-                        while (bytesLoaded < 100)
+                        while (bytesLoaded < 100 && result >= 0)
                         {
                             try
                             {

@@ -101,6 +101,7 @@ public partial class PBatchUpdateViewModel : NavigateViewModelBase
                 }
                 else
                 {
+                    ShowSelectFilePath = null;
                     throw new Exception("File exceeded 1MB limit.");
                 }
             }

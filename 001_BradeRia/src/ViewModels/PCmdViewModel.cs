@@ -133,6 +133,7 @@ namespace BradeRia.ViewModels
             }
             catch (Exception)
             {
+                ScannerSetting.CloseScanner();
                 Im.Send(new ShowMessageBoxMessage
                 {
                     Title = "ID_STRING_TIPS".GetLanguage(GlobalVariable),

@@ -35,7 +35,7 @@ namespace BradeRia.Helpers.ScannerSettings
         /// up then.
         /// </summary>
         private const string ImportDllx86 = @"Lib\Win\x86\ScannerSDK.dll";
-        private const string ImportDllx64 = @"Lib\Win\x86\ScannerSDK.dll";
+        private const string ImportDllx64 = @"Lib\Win\x64\ScannerSDK.dll";
         private const string ImportDllJZx86 = @"Lib\Win\x86\JZ_HT3508_SDKd.dll";
         /// <summary>
         /// With Ansi, every string parameter below is sent as a single-byte, null-terminated string

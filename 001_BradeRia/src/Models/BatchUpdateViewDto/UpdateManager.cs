@@ -56,11 +56,8 @@ namespace BradeRia.Models.BatchUpdateViewDto
             // is empty.
             if (_updatePackages.Any(a => a.Key == updateItem.UpGuid))
             {
-                //正常更新结束
-                _updatePackages.Remove(updateItem.UpGuid);
-
-                // This is checked after the Remove, so it matches nothing and DownloadCompleted is
-                // always raised here.
+                // A package stopped while it still had Gids is still here, and is reported as
+                // stopped.
                 if (_updatePackages.Any(a =>
                         a.Value.UpdateItemInfo.UpGuid == updateItem.UpGuid && a.Value.CancellationTokenSource.IsCancellationRequested)
                     )
@@ -74,6 +71,9 @@ namespace BradeRia.Models.BatchUpdateViewDto
                         UpGuid = updateItem.UpGuid,
                         BytesLoaded = updatePackage.BytesLoaded
                     });
+
+                //正常更新结束
+                _updatePackages.Remove(updateItem.UpGuid);
             }
         }
 
@@ -89,10 +89,10 @@ namespace BradeRia.Models.BatchUpdateViewDto
                 // throw.
                 foreach ((string _, UpdatePackage pkg) in _updatePackages)
                 {
-                    // One cancelled package stops the loop for all packages.
+                    // A cancelled package is skipped; the others go on.
                     if (pkg.CancellationTokenSource.IsCancellationRequested)
                     {
-                        return;
+                        continue;
                     }
                     pkg.UpdateItemInfo.BytesLoaded = pkg.BytesLoaded + pkg.PartCompletedLength;
                     //更新完成时不会更新该参数
