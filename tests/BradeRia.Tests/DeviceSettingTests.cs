@@ -107,6 +107,15 @@ public class DeviceSettingTests
             Assert.Empty(second.Commands);
             await second.OpenFileCommand.ExecuteAsync(null);
             Assert.Equal(Changes(first), Changes(second));
+
+            // A file that holds no settings is refused with a message, and the changes stay.
+            File.WriteAllText(FileDialog.Path, "not settings");
+            var window = AppTests.ShowMainWindow();
+            var open = second.OpenFileCommand.ExecuteAsync(null);
+            Until(() => window.OwnedWindows.Count > 0);
+            window.OwnedWindows[0].Close();
+            await open;
+            Assert.Equal(Changes(first), Changes(second));
         }
         finally
         {
@@ -117,8 +126,8 @@ public class DeviceSettingTests
         }
     }
 
-    // An attached (simulated) scanner opened from the online list: nothing is sent without a
-    // change; a change is written, read back changed, and the USB-code dialog shows.
+    // The last attached (simulated) scanner opened from the online list: nothing is sent without
+    // a change; a change is written to it, read back changed, and the USB-code dialog shows.
     [AvaloniaFact]
     public async Task WritingToTheScannerChangesWhatItReadsBack()
     {
@@ -127,7 +136,7 @@ public class DeviceSettingTests
         var helper = Get<ScannerHelper>();
         var online = Get<POnlineDeviceViewModel>();
         Until(() => !online.Loading);
-        var device = online.FirstLevelMenus.First();
+        var device = online.FirstLevelMenus.Last();
         var volume = online.CurrentCommandSettings.First(s => s.DeviceType == device.Name).Items.First(i => i.Name == "_GRBVOL");
         try
         {

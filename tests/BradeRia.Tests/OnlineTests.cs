@@ -18,8 +18,6 @@ namespace BradeRia.Tests;
 
 public class OnlineTests
 {
-    static OnlineTests() => setenv("SCANNER_SIM_DEVICES", "COM3,BR520012345678,V1.0441;COM4,00000098000123,V1.0452", 0);
-
     // The online page lists each attached scanner once with its catalogue model, also after Refresh.
     [AvaloniaFact]
     public void OnlinePageListsEachScannerOnceAfterRefresh()

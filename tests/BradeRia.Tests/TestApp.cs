@@ -24,6 +24,9 @@ namespace BradeRia.Tests;
 /// </summary>
 public static class TestApp
 {
+    // Two scanners attached for every test: the SDK stand-in reads this at the process's first SDK call.
+    static TestApp() => TestKit.setenv("SCANNER_SIM_DEVICES", "COM3,BR520012345678,V1.0441;COM4,00000098000123,V1.0452", 0);
+
     public static AppBuilder BuildAvaloniaApp() => AppBuilder.Configure<App>()
         .UseSkia()
         .UseHeadless(new AvaloniaHeadlessPlatformOptions { UseHeadlessDrawing = false })

@@ -429,7 +429,13 @@ namespace BradeRia.ViewModels
             }
             catch (Exception e)
             {
-                throw new NullReferenceException(e.Message);
+                await Messenger.Send(new ShowMessageBoxMessage
+                {
+                    Title = "ID_STRING_TIPS".GetLanguage(GlobalVariable),
+                    Message = e.Message,
+                    ButtonDefinitions = MsBox.Avalonia.Enums.ButtonEnum.Ok,
+                    Icon = MsBox.Avalonia.Enums.Icon.None
+                });
             }
         }
         
@@ -467,7 +473,13 @@ namespace BradeRia.ViewModels
             }
             catch (Exception e)
             {
-                throw new NullReferenceException(e.Message);
+                await Messenger.Send(new ShowMessageBoxMessage
+                {
+                    Title = "ID_STRING_TIPS".GetLanguage(GlobalVariable),
+                    Message = e.Message,
+                    ButtonDefinitions = MsBox.Avalonia.Enums.ButtonEnum.Ok,
+                    Icon = MsBox.Avalonia.Enums.Icon.None
+                });
             }
         }
 
@@ -550,9 +562,11 @@ namespace BradeRia.ViewModels
                 deviceDetails = _scannerHelper.GetOnlineDevice();
                 if (deviceDetails == null || deviceDetails.Count <= 0) return;
                 
-                var com = deviceDetails[0].COM;
+                // The scanner opened from the online list, else the first one attached.
+                var target = deviceDetails.FirstOrDefault(d => d.COM == Device?.COM) ?? deviceDetails[0];
+                var com = target.COM;
 
-                var device = deviceDetails[0].Name;
+                var device = target.Name;
                 // The port number is the COM name without its first three characters. For example,
                 // "COM5" gives "5".
                 var connect = "protocol=virtual serial port,model=" + device + ",serialport=" + new string(com.Skip(3).ToArray());
