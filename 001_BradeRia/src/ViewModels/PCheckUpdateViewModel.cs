@@ -93,7 +93,7 @@ public partial class PCheckUpdateViewModel : ReactiveObject
                     break;
             }
         }
-        catch (Exception e) when (e is HttpRequestException or TaskCanceledException)
+        catch (Exception e) when (e is HttpRequestException or TaskCanceledException or JsonException)
         {
             await Im.Send(new ShowMessageBoxMessage
             {
