@@ -107,8 +107,8 @@ public class App : Avalonia.Application
             localizer.LoadLanguage(globalVariable.LanguageTypeDefault?.Name ?? GlobalData.Config.Language);
         }
         // The theme's colours and brushes, before the XAML that looks them up.
-        Resources.MergedDictionaries.Add(CompiledAvaloniaXaml.gw.BuildBaseColors(null!));
-        Resources.MergedDictionaries.Add(CompiledAvaloniaXaml.gw.BuildCustomValues(null!));
+        Resources.MergedDictionaries.Add(CompiledAvaloniaXaml.AvaloniaResources.BuildBaseColors(null!));
+        Resources.MergedDictionaries.Add(CompiledAvaloniaXaml.AvaloniaResources.BuildCustomValues(null!));
         // The XAML is loaded only after the language has been chosen.
         AvaloniaXamlLoader.Load(this);
     }

@@ -14,8 +14,8 @@ public class ThemeTests
     public void BaseColorsAndCustomValuesResolve()
     {
         var merged = Application.Current!.Resources.MergedDictionaries;
-        var baseColors = gw.BuildBaseColors(null!);
-        var customValues = gw.BuildCustomValues(null!);
+        var baseColors = AvaloniaResources.BuildBaseColors(null!);
+        var customValues = AvaloniaResources.BuildCustomValues(null!);
         merged.Add(baseColors);
         merged.Add(customValues);
         try

@@ -1,6 +1,6 @@
 namespace CompiledAvaloniaXaml
 {
-    partial class gw {
+    partial class AvaloniaResources {
         // The four deferred BaseColors entries. They hold plain values in the theme's blues, so
         // unlike the CustomValue builders they look up no resource.
         private class XamlClosure_1 { public static object Build(global::System.IServiceProvider p) => XamlClosure_SolidColor.Build(p, 4284456187U); } // Button_x42, #FF5F9CFB
@@ -16,14 +16,14 @@ namespace CompiledAvaloniaXaml
             public static object Build(global::System.IServiceProvider p)
             {
                 var context = XamlClosure_SolidColor.CreateContext(p);
-                global::Avalonia.Media.LinearGradientBrush __x1 = new global::Avalonia.Media.LinearGradientBrush();
-                context.PushParent(__x1);
-                __x1.StartPoint = new global::Avalonia.RelativePoint(0, 0, global::Avalonia.RelativeUnit.Relative);
-                __x1.EndPoint = new global::Avalonia.RelativePoint(0, 1, global::Avalonia.RelativeUnit.Relative);
-                __x1.GradientStops.Add(new global::Avalonia.Media.GradientStop(global::Avalonia.Media.Color.FromUInt32(4294967295U), 0));
-                __x1.GradientStops.Add(new global::Avalonia.Media.GradientStop(global::Avalonia.Media.Color.FromUInt32(4290565627U), 1));
+                global::Avalonia.Media.LinearGradientBrush brush = new global::Avalonia.Media.LinearGradientBrush();
+                context.PushParent(brush);
+                brush.StartPoint = new global::Avalonia.RelativePoint(0, 0, global::Avalonia.RelativeUnit.Relative);
+                brush.EndPoint = new global::Avalonia.RelativePoint(0, 1, global::Avalonia.RelativeUnit.Relative);
+                brush.GradientStops.Add(new global::Avalonia.Media.GradientStop(global::Avalonia.Media.Color.FromUInt32(4294967295U), 0));
+                brush.GradientStops.Add(new global::Avalonia.Media.GradientStop(global::Avalonia.Media.Color.FromUInt32(4290565627U), 1));
                 context.PopParent();
-                return __x1;
+                return brush;
             }
         }
 
@@ -35,7 +35,7 @@ namespace CompiledAvaloniaXaml
         {
             public static global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary> CreateContext(global::System.IServiceProvider p)
             {
-                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/BaseColors.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{NamespaceInfo.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/BaseColors.axaml");
                 if (p?.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider)) is global::Avalonia.Markup.Xaml.IRootObjectProvider rootProvider)
                     context.RootObject = (global::Avalonia.Controls.ResourceDictionary)rootProvider.RootObject;
                 return context;
@@ -44,11 +44,11 @@ namespace CompiledAvaloniaXaml
             public static object Build(global::System.IServiceProvider p, uint color)
             {
                 var context = CreateContext(p);
-                global::Avalonia.Media.SolidColorBrush __x1 = new global::Avalonia.Media.SolidColorBrush();
-                context.PushParent(__x1);
-                __x1.Color = global::Avalonia.Media.Color.FromUInt32(color);
+                global::Avalonia.Media.SolidColorBrush brush = new global::Avalonia.Media.SolidColorBrush();
+                context.PushParent(brush);
+                brush.Color = global::Avalonia.Media.Color.FromUInt32(color);
                 context.PopParent();
-                return __x1;
+                return brush;
             }
         }
     }

@@ -8,7 +8,7 @@ using System;
 using Avalonia;
 namespace CompiledAvaloniaXaml
 {
-    internal partial class gw {
+    internal partial class AvaloniaResources {
         /// <summary>
         /// Builds one SolidColorBrush whose Color is taken from the shared accent resource. The
         /// eleven builder classes in this file follow the same steps and differ only in their
@@ -25,7 +25,7 @@ namespace CompiledAvaloniaXaml
                 // The context carries the provider, the extra object passed in as-is, and the
                 // source document's resource URI. Lookups made through this context are resolved
                 // against that information.
-                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{NamespaceInfo.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 // Without a provider, or without a root object provider in it, RootObject stays
                 // unset, and resource lookups can only use what the parent stack and provider
                 // offer.
@@ -39,39 +39,35 @@ namespace CompiledAvaloniaXaml
                             context.RootObject = (global::Avalonia.Controls.ResourceDictionary)((global::Avalonia.Markup.Xaml.IRootObjectProvider)rootProvider).RootObject;
                         }
                     }
-                global::Avalonia.Media.SolidColorBrush __x1 = new global::Avalonia.Media.SolidColorBrush();
+                global::Avalonia.Media.SolidColorBrush brush = new global::Avalonia.Media.SolidColorBrush();
                 {
-                    var __x25 = (global::Avalonia.Media.SolidColorBrush)(__x1);
                     // The brush is pushed as the current parent before the resource lookup, so the
                     // lookup can start from it and walk up to the dictionary. PopParent below must
                     // stay paired with this push, or every later lookup in the same context sees a
                     // stale parent.
-                    context.PushParent(__x25);
-                    var __x26 = (global::Avalonia.Media.SolidColorBrush)__x25;
+                    context.PushParent(brush);
                     { 
-                        var __x3 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
+                        var staticResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
                         // Every brush in this file reads this one key, so changing the accent
                         // means changing only the resource behind it. A typo here makes the lookup
                         // fail at build time rather than fall back to a default.
-                        ResourceKey = (object)"_5F9CFB"
+                        ResourceKey = "_5F9CFB"
                         };
-                        var __x2 = (global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension)(__x3);
                         // The target property tells the extension it is producing a Color for
                         // ColorProperty. It is reset to null straight after, so no later
                         // ProvideValue call in this context picks up a target that is not its own.
                         context.ProvideTargetProperty = global::Avalonia.Media.SolidColorBrush.ColorProperty;
-                        var __x4 = context;
                         // The lookup happens once, here, at build time. The brush keeps the Color
                         // it got unless the result is a binding, which the setter then attaches.
-                        var __x5 = (object)(__x2).ProvideValue(__x4);
+                        var value = staticResource.ProvideValue(context);
                         context.ProvideTargetProperty = null;
-                        global::CompiledAvaloniaXaml.gw.XamlClosure_36.DynamicSetters_37.DynamicSetter_1((global::Avalonia.Media.SolidColorBrush)(__x26), __x5);
+                        global::CompiledAvaloniaXaml.AvaloniaResources.XamlClosure_36.DynamicSetters_37.DynamicSetter_1(brush, value);
                     }
                     context.PopParent();
                 }
                 // The brush is returned whether its Color came from a direct value, a binding or
                 // an unset reset. Failures leave this method only by exception.
-                return __x1;
+                return brush;
             }
             // Setter methods
             class DynamicSetters_37
@@ -86,14 +82,14 @@ namespace CompiledAvaloniaXaml
                 {
                     if (value is global::Avalonia.UnsetValueType)
                      instance.SetValue(global::Avalonia.Media.SolidColorBrush.ColorProperty, global::Avalonia.AvaloniaProperty.UnsetValue);
-                    else if (value is global::Avalonia.Data.IBinding __x6)
-                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, __x6);
+                    else if (value is global::Avalonia.Data.IBinding binding)
+                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, binding);
                     else {
                // A null result means the accent key resolved to nothing usable and throws
                // NullReferenceException. Any other type, such as a brush or a string stored under
                // the key, throws InvalidCastException. Either way the brush is never half-built.
                if (value is global::Avalonia.Media.Color)
-                (instance).Color = (global::Avalonia.Media.Color)value;
+                instance.Color = (global::Avalonia.Media.Color)value;
                else if (value == null) throw new global::System.NullReferenceException();
                else throw new global::System.InvalidCastException();
                     }
@@ -110,7 +106,7 @@ namespace CompiledAvaloniaXaml
             {
                 // Context setup matches the first builder. The source URI is the same, so lookups
                 // resolve against the same document.
-                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{NamespaceInfo.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -119,28 +115,24 @@ namespace CompiledAvaloniaXaml
                             context.RootObject = (global::Avalonia.Controls.ResourceDictionary)((global::Avalonia.Markup.Xaml.IRootObjectProvider)rootProvider).RootObject;
                         }
                     }
-                global::Avalonia.Media.SolidColorBrush __x1 = new global::Avalonia.Media.SolidColorBrush();
+                global::Avalonia.Media.SolidColorBrush brush = new global::Avalonia.Media.SolidColorBrush();
                 {
-                    var __x27 = (global::Avalonia.Media.SolidColorBrush)(__x1);
                     // Push and pop must stay paired around the lookup, as in the first builder.
-                    context.PushParent(__x27);
-                    var __x28 = (global::Avalonia.Media.SolidColorBrush)__x27;
+                    context.PushParent(brush);
                     { 
-                        var __x3 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
-                        ResourceKey = (object)"_5F9CFB"
+                        var staticResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
+                        ResourceKey = "_5F9CFB"
                         };
-                        var __x2 = (global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension)(__x3);
                         // Target property is set only for the duration of ProvideValue and cleared
                         // straight after.
                         context.ProvideTargetProperty = global::Avalonia.Media.SolidColorBrush.ColorProperty;
-                        var __x4 = context;
-                        var __x5 = (object)(__x2).ProvideValue(__x4);
+                        var value = staticResource.ProvideValue(context);
                         context.ProvideTargetProperty = null;
-                        global::CompiledAvaloniaXaml.gw.XamlClosure_38.DynamicSetters_39.DynamicSetter_1((global::Avalonia.Media.SolidColorBrush)(__x28), __x5);
+                        global::CompiledAvaloniaXaml.AvaloniaResources.XamlClosure_38.DynamicSetters_39.DynamicSetter_1(brush, value);
                     }
                     context.PopParent();
                 }
-                return __x1;
+                return brush;
             }
             // Setter methods
             class DynamicSetters_39
@@ -152,11 +144,11 @@ namespace CompiledAvaloniaXaml
                 {
                     if (value is global::Avalonia.UnsetValueType)
                      instance.SetValue(global::Avalonia.Media.SolidColorBrush.ColorProperty, global::Avalonia.AvaloniaProperty.UnsetValue);
-                    else if (value is global::Avalonia.Data.IBinding __x6)
-                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, __x6);
+                    else if (value is global::Avalonia.Data.IBinding binding)
+                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, binding);
                     else {
                if (value is global::Avalonia.Media.Color)
-                (instance).Color = (global::Avalonia.Media.Color)value;
+                instance.Color = (global::Avalonia.Media.Color)value;
                else if (value == null) throw new global::System.NullReferenceException();
                else throw new global::System.InvalidCastException();
                     }
@@ -171,7 +163,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{NamespaceInfo.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -180,27 +172,23 @@ namespace CompiledAvaloniaXaml
                             context.RootObject = (global::Avalonia.Controls.ResourceDictionary)((global::Avalonia.Markup.Xaml.IRootObjectProvider)rootProvider).RootObject;
                         }
                     }
-                global::Avalonia.Media.SolidColorBrush __x1 = new global::Avalonia.Media.SolidColorBrush();
+                global::Avalonia.Media.SolidColorBrush brush = new global::Avalonia.Media.SolidColorBrush();
                 {
-                    var __x29 = (global::Avalonia.Media.SolidColorBrush)(__x1);
                     // Parent push and pop bracket the lookup. Keep them balanced.
-                    context.PushParent(__x29);
-                    var __x30 = (global::Avalonia.Media.SolidColorBrush)__x29;
+                    context.PushParent(brush);
                     { 
-                        var __x3 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
-                        ResourceKey = (object)"_5F9CFB"
+                        var staticResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
+                        ResourceKey = "_5F9CFB"
                         };
-                        var __x2 = (global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension)(__x3);
                         // The target property is scoped to this single ProvideValue call.
                         context.ProvideTargetProperty = global::Avalonia.Media.SolidColorBrush.ColorProperty;
-                        var __x4 = context;
-                        var __x5 = (object)(__x2).ProvideValue(__x4);
+                        var value = staticResource.ProvideValue(context);
                         context.ProvideTargetProperty = null;
-                        global::CompiledAvaloniaXaml.gw.XamlClosure_40.DynamicSetters_41.DynamicSetter_1((global::Avalonia.Media.SolidColorBrush)(__x30), __x5);
+                        global::CompiledAvaloniaXaml.AvaloniaResources.XamlClosure_40.DynamicSetters_41.DynamicSetter_1(brush, value);
                     }
                     context.PopParent();
                 }
-                return __x1;
+                return brush;
             }
             // Setter methods
             class DynamicSetters_41
@@ -213,11 +201,11 @@ namespace CompiledAvaloniaXaml
                 {
                     if (value is global::Avalonia.UnsetValueType)
                      instance.SetValue(global::Avalonia.Media.SolidColorBrush.ColorProperty, global::Avalonia.AvaloniaProperty.UnsetValue);
-                    else if (value is global::Avalonia.Data.IBinding __x6)
-                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, __x6);
+                    else if (value is global::Avalonia.Data.IBinding binding)
+                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, binding);
                     else {
                if (value is global::Avalonia.Media.Color)
-                (instance).Color = (global::Avalonia.Media.Color)value;
+                instance.Color = (global::Avalonia.Media.Color)value;
                else if (value == null) throw new global::System.NullReferenceException();
                else throw new global::System.InvalidCastException();
                     }
@@ -231,7 +219,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{NamespaceInfo.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -240,29 +228,25 @@ namespace CompiledAvaloniaXaml
                             context.RootObject = (global::Avalonia.Controls.ResourceDictionary)((global::Avalonia.Markup.Xaml.IRootObjectProvider)rootProvider).RootObject;
                         }
                     }
-                global::Avalonia.Media.SolidColorBrush __x1 = new global::Avalonia.Media.SolidColorBrush();
+                global::Avalonia.Media.SolidColorBrush brush = new global::Avalonia.Media.SolidColorBrush();
                 {
-                    var __x31 = (global::Avalonia.Media.SolidColorBrush)(__x1);
                     // The lookup starts from this brush as the current parent. PopParent below
                     // restores the stack.
-                    context.PushParent(__x31);
-                    var __x32 = (global::Avalonia.Media.SolidColorBrush)__x31;
+                    context.PushParent(brush);
                     { 
-                        var __x3 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
-                        ResourceKey = (object)"_5F9CFB"
+                        var staticResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
+                        ResourceKey = "_5F9CFB"
                         };
-                        var __x2 = (global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension)(__x3);
                         // Set just before ProvideValue and reset right after, so no later lookup
                         // sees it.
                         context.ProvideTargetProperty = global::Avalonia.Media.SolidColorBrush.ColorProperty;
-                        var __x4 = context;
-                        var __x5 = (object)(__x2).ProvideValue(__x4);
+                        var value = staticResource.ProvideValue(context);
                         context.ProvideTargetProperty = null;
-                        global::CompiledAvaloniaXaml.gw.XamlClosure_42.DynamicSetters_43.DynamicSetter_1((global::Avalonia.Media.SolidColorBrush)(__x32), __x5);
+                        global::CompiledAvaloniaXaml.AvaloniaResources.XamlClosure_42.DynamicSetters_43.DynamicSetter_1(brush, value);
                     }
                     context.PopParent();
                 }
-                return __x1;
+                return brush;
             }
             // Setter methods
             class DynamicSetters_43
@@ -275,11 +259,11 @@ namespace CompiledAvaloniaXaml
                 {
                     if (value is global::Avalonia.UnsetValueType)
                      instance.SetValue(global::Avalonia.Media.SolidColorBrush.ColorProperty, global::Avalonia.AvaloniaProperty.UnsetValue);
-                    else if (value is global::Avalonia.Data.IBinding __x6)
-                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, __x6);
+                    else if (value is global::Avalonia.Data.IBinding binding)
+                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, binding);
                     else {
                if (value is global::Avalonia.Media.Color)
-                (instance).Color = (global::Avalonia.Media.Color)value;
+                instance.Color = (global::Avalonia.Media.Color)value;
                else if (value == null) throw new global::System.NullReferenceException();
                else throw new global::System.InvalidCastException();
                     }
@@ -293,7 +277,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{NamespaceInfo.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -302,27 +286,23 @@ namespace CompiledAvaloniaXaml
                             context.RootObject = (global::Avalonia.Controls.ResourceDictionary)((global::Avalonia.Markup.Xaml.IRootObjectProvider)rootProvider).RootObject;
                         }
                     }
-                global::Avalonia.Media.SolidColorBrush __x1 = new global::Avalonia.Media.SolidColorBrush();
+                global::Avalonia.Media.SolidColorBrush brush = new global::Avalonia.Media.SolidColorBrush();
                 {
-                    var __x33 = (global::Avalonia.Media.SolidColorBrush)(__x1);
                     // Balanced push and pop around the lookup, as in each builder.
-                    context.PushParent(__x33);
-                    var __x34 = (global::Avalonia.Media.SolidColorBrush)__x33;
+                    context.PushParent(brush);
                     { 
-                        var __x3 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
-                        ResourceKey = (object)"_5F9CFB"
+                        var staticResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
+                        ResourceKey = "_5F9CFB"
                         };
-                        var __x2 = (global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension)(__x3);
                         // Target property lives only for this lookup.
                         context.ProvideTargetProperty = global::Avalonia.Media.SolidColorBrush.ColorProperty;
-                        var __x4 = context;
-                        var __x5 = (object)(__x2).ProvideValue(__x4);
+                        var value = staticResource.ProvideValue(context);
                         context.ProvideTargetProperty = null;
-                        global::CompiledAvaloniaXaml.gw.XamlClosure_44.DynamicSetters_45.DynamicSetter_1((global::Avalonia.Media.SolidColorBrush)(__x34), __x5);
+                        global::CompiledAvaloniaXaml.AvaloniaResources.XamlClosure_44.DynamicSetters_45.DynamicSetter_1(brush, value);
                     }
                     context.PopParent();
                 }
-                return __x1;
+                return brush;
             }
             // Setter methods
             class DynamicSetters_45
@@ -334,11 +314,11 @@ namespace CompiledAvaloniaXaml
                 {
                     if (value is global::Avalonia.UnsetValueType)
                      instance.SetValue(global::Avalonia.Media.SolidColorBrush.ColorProperty, global::Avalonia.AvaloniaProperty.UnsetValue);
-                    else if (value is global::Avalonia.Data.IBinding __x6)
-                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, __x6);
+                    else if (value is global::Avalonia.Data.IBinding binding)
+                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, binding);
                     else {
                if (value is global::Avalonia.Media.Color)
-                (instance).Color = (global::Avalonia.Media.Color)value;
+                instance.Color = (global::Avalonia.Media.Color)value;
                else if (value == null) throw new global::System.NullReferenceException();
                else throw new global::System.InvalidCastException();
                     }
@@ -352,7 +332,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{NamespaceInfo.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -361,28 +341,24 @@ namespace CompiledAvaloniaXaml
                             context.RootObject = (global::Avalonia.Controls.ResourceDictionary)((global::Avalonia.Markup.Xaml.IRootObjectProvider)rootProvider).RootObject;
                         }
                     }
-                global::Avalonia.Media.SolidColorBrush __x1 = new global::Avalonia.Media.SolidColorBrush();
+                global::Avalonia.Media.SolidColorBrush brush = new global::Avalonia.Media.SolidColorBrush();
                 {
-                    var __x35 = (global::Avalonia.Media.SolidColorBrush)(__x1);
                     // Push before the lookup and pop after it, so the parent stack is unchanged on
                     // return.
-                    context.PushParent(__x35);
-                    var __x36 = (global::Avalonia.Media.SolidColorBrush)__x35;
+                    context.PushParent(brush);
                     { 
-                        var __x3 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
-                        ResourceKey = (object)"_5F9CFB"
+                        var staticResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
+                        ResourceKey = "_5F9CFB"
                         };
-                        var __x2 = (global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension)(__x3);
                         // Scoped target property for this one ProvideValue call.
                         context.ProvideTargetProperty = global::Avalonia.Media.SolidColorBrush.ColorProperty;
-                        var __x4 = context;
-                        var __x5 = (object)(__x2).ProvideValue(__x4);
+                        var value = staticResource.ProvideValue(context);
                         context.ProvideTargetProperty = null;
-                        global::CompiledAvaloniaXaml.gw.XamlClosure_46.DynamicSetters_47.DynamicSetter_1((global::Avalonia.Media.SolidColorBrush)(__x36), __x5);
+                        global::CompiledAvaloniaXaml.AvaloniaResources.XamlClosure_46.DynamicSetters_47.DynamicSetter_1(brush, value);
                     }
                     context.PopParent();
                 }
-                return __x1;
+                return brush;
             }
             // Setter methods
             class DynamicSetters_47
@@ -395,11 +371,11 @@ namespace CompiledAvaloniaXaml
                 {
                     if (value is global::Avalonia.UnsetValueType)
                      instance.SetValue(global::Avalonia.Media.SolidColorBrush.ColorProperty, global::Avalonia.AvaloniaProperty.UnsetValue);
-                    else if (value is global::Avalonia.Data.IBinding __x6)
-                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, __x6);
+                    else if (value is global::Avalonia.Data.IBinding binding)
+                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, binding);
                     else {
                if (value is global::Avalonia.Media.Color)
-                (instance).Color = (global::Avalonia.Media.Color)value;
+                instance.Color = (global::Avalonia.Media.Color)value;
                else if (value == null) throw new global::System.NullReferenceException();
                else throw new global::System.InvalidCastException();
                     }
@@ -413,7 +389,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{NamespaceInfo.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -422,27 +398,23 @@ namespace CompiledAvaloniaXaml
                             context.RootObject = (global::Avalonia.Controls.ResourceDictionary)((global::Avalonia.Markup.Xaml.IRootObjectProvider)rootProvider).RootObject;
                         }
                     }
-                global::Avalonia.Media.SolidColorBrush __x1 = new global::Avalonia.Media.SolidColorBrush();
+                global::Avalonia.Media.SolidColorBrush brush = new global::Avalonia.Media.SolidColorBrush();
                 {
-                    var __x37 = (global::Avalonia.Media.SolidColorBrush)(__x1);
                     // Parent stack is pushed for the lookup and popped afterwards.
-                    context.PushParent(__x37);
-                    var __x38 = (global::Avalonia.Media.SolidColorBrush)__x37;
+                    context.PushParent(brush);
                     { 
-                        var __x3 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
-                        ResourceKey = (object)"_5F9CFB"
+                        var staticResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
+                        ResourceKey = "_5F9CFB"
                         };
-                        var __x2 = (global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension)(__x3);
                         // Target property is cleared immediately after use.
                         context.ProvideTargetProperty = global::Avalonia.Media.SolidColorBrush.ColorProperty;
-                        var __x4 = context;
-                        var __x5 = (object)(__x2).ProvideValue(__x4);
+                        var value = staticResource.ProvideValue(context);
                         context.ProvideTargetProperty = null;
-                        global::CompiledAvaloniaXaml.gw.XamlClosure_48.DynamicSetters_49.DynamicSetter_1((global::Avalonia.Media.SolidColorBrush)(__x38), __x5);
+                        global::CompiledAvaloniaXaml.AvaloniaResources.XamlClosure_48.DynamicSetters_49.DynamicSetter_1(brush, value);
                     }
                     context.PopParent();
                 }
-                return __x1;
+                return brush;
             }
             // Setter methods
             class DynamicSetters_49
@@ -455,11 +427,11 @@ namespace CompiledAvaloniaXaml
                 {
                     if (value is global::Avalonia.UnsetValueType)
                      instance.SetValue(global::Avalonia.Media.SolidColorBrush.ColorProperty, global::Avalonia.AvaloniaProperty.UnsetValue);
-                    else if (value is global::Avalonia.Data.IBinding __x6)
-                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, __x6);
+                    else if (value is global::Avalonia.Data.IBinding binding)
+                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, binding);
                     else {
                if (value is global::Avalonia.Media.Color)
-                (instance).Color = (global::Avalonia.Media.Color)value;
+                instance.Color = (global::Avalonia.Media.Color)value;
                else if (value == null) throw new global::System.NullReferenceException();
                else throw new global::System.InvalidCastException();
                     }
@@ -473,7 +445,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{NamespaceInfo.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -482,27 +454,23 @@ namespace CompiledAvaloniaXaml
                             context.RootObject = (global::Avalonia.Controls.ResourceDictionary)((global::Avalonia.Markup.Xaml.IRootObjectProvider)rootProvider).RootObject;
                         }
                     }
-                global::Avalonia.Media.SolidColorBrush __x1 = new global::Avalonia.Media.SolidColorBrush();
+                global::Avalonia.Media.SolidColorBrush brush = new global::Avalonia.Media.SolidColorBrush();
                 {
-                    var __x39 = (global::Avalonia.Media.SolidColorBrush)(__x1);
                     // Keep this push paired with the PopParent below.
-                    context.PushParent(__x39);
-                    var __x40 = (global::Avalonia.Media.SolidColorBrush)__x39;
+                    context.PushParent(brush);
                     { 
-                        var __x3 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
-                        ResourceKey = (object)"_5F9CFB"
+                        var staticResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
+                        ResourceKey = "_5F9CFB"
                         };
-                        var __x2 = (global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension)(__x3);
                         // Target property is set only while the extension resolves the key.
                         context.ProvideTargetProperty = global::Avalonia.Media.SolidColorBrush.ColorProperty;
-                        var __x4 = context;
-                        var __x5 = (object)(__x2).ProvideValue(__x4);
+                        var value = staticResource.ProvideValue(context);
                         context.ProvideTargetProperty = null;
-                        global::CompiledAvaloniaXaml.gw.XamlClosure_50.DynamicSetters_51.DynamicSetter_1((global::Avalonia.Media.SolidColorBrush)(__x40), __x5);
+                        global::CompiledAvaloniaXaml.AvaloniaResources.XamlClosure_50.DynamicSetters_51.DynamicSetter_1(brush, value);
                     }
                     context.PopParent();
                 }
-                return __x1;
+                return brush;
             }
             // Setter methods
             class DynamicSetters_51
@@ -514,11 +482,11 @@ namespace CompiledAvaloniaXaml
                 {
                     if (value is global::Avalonia.UnsetValueType)
                      instance.SetValue(global::Avalonia.Media.SolidColorBrush.ColorProperty, global::Avalonia.AvaloniaProperty.UnsetValue);
-                    else if (value is global::Avalonia.Data.IBinding __x6)
-                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, __x6);
+                    else if (value is global::Avalonia.Data.IBinding binding)
+                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, binding);
                     else {
                if (value is global::Avalonia.Media.Color)
-                (instance).Color = (global::Avalonia.Media.Color)value;
+                instance.Color = (global::Avalonia.Media.Color)value;
                else if (value == null) throw new global::System.NullReferenceException();
                else throw new global::System.InvalidCastException();
                     }
@@ -532,7 +500,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{NamespaceInfo.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -541,27 +509,23 @@ namespace CompiledAvaloniaXaml
                             context.RootObject = (global::Avalonia.Controls.ResourceDictionary)((global::Avalonia.Markup.Xaml.IRootObjectProvider)rootProvider).RootObject;
                         }
                     }
-                global::Avalonia.Media.SolidColorBrush __x1 = new global::Avalonia.Media.SolidColorBrush();
+                global::Avalonia.Media.SolidColorBrush brush = new global::Avalonia.Media.SolidColorBrush();
                 {
-                    var __x41 = (global::Avalonia.Media.SolidColorBrush)(__x1);
                     // The parent push and pop bracket the single lookup.
-                    context.PushParent(__x41);
-                    var __x42 = (global::Avalonia.Media.SolidColorBrush)__x41;
+                    context.PushParent(brush);
                     { 
-                        var __x3 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
-                        ResourceKey = (object)"_5F9CFB"
+                        var staticResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
+                        ResourceKey = "_5F9CFB"
                         };
-                        var __x2 = (global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension)(__x3);
                         // Target property is scoped to this ProvideValue call.
                         context.ProvideTargetProperty = global::Avalonia.Media.SolidColorBrush.ColorProperty;
-                        var __x4 = context;
-                        var __x5 = (object)(__x2).ProvideValue(__x4);
+                        var value = staticResource.ProvideValue(context);
                         context.ProvideTargetProperty = null;
-                        global::CompiledAvaloniaXaml.gw.XamlClosure_52.DynamicSetters_53.DynamicSetter_1((global::Avalonia.Media.SolidColorBrush)(__x42), __x5);
+                        global::CompiledAvaloniaXaml.AvaloniaResources.XamlClosure_52.DynamicSetters_53.DynamicSetter_1(brush, value);
                     }
                     context.PopParent();
                 }
-                return __x1;
+                return brush;
             }
             // Setter methods
             class DynamicSetters_53
@@ -573,11 +537,11 @@ namespace CompiledAvaloniaXaml
                 {
                     if (value is global::Avalonia.UnsetValueType)
                      instance.SetValue(global::Avalonia.Media.SolidColorBrush.ColorProperty, global::Avalonia.AvaloniaProperty.UnsetValue);
-                    else if (value is global::Avalonia.Data.IBinding __x6)
-                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, __x6);
+                    else if (value is global::Avalonia.Data.IBinding binding)
+                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, binding);
                     else {
                if (value is global::Avalonia.Media.Color)
-                (instance).Color = (global::Avalonia.Media.Color)value;
+                instance.Color = (global::Avalonia.Media.Color)value;
                else if (value == null) throw new global::System.NullReferenceException();
                else throw new global::System.InvalidCastException();
                     }
@@ -591,7 +555,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{NamespaceInfo.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -600,27 +564,23 @@ namespace CompiledAvaloniaXaml
                             context.RootObject = (global::Avalonia.Controls.ResourceDictionary)((global::Avalonia.Markup.Xaml.IRootObjectProvider)rootProvider).RootObject;
                         }
                     }
-                global::Avalonia.Media.SolidColorBrush __x1 = new global::Avalonia.Media.SolidColorBrush();
+                global::Avalonia.Media.SolidColorBrush brush = new global::Avalonia.Media.SolidColorBrush();
                 {
-                    var __x43 = (global::Avalonia.Media.SolidColorBrush)(__x1);
                     // Balanced push and pop keep the context usable after this build.
-                    context.PushParent(__x43);
-                    var __x44 = (global::Avalonia.Media.SolidColorBrush)__x43;
+                    context.PushParent(brush);
                     { 
-                        var __x3 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
-                        ResourceKey = (object)"_5F9CFB"
+                        var staticResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
+                        ResourceKey = "_5F9CFB"
                         };
-                        var __x2 = (global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension)(__x3);
                         // Target property is reset to null once the value is produced.
                         context.ProvideTargetProperty = global::Avalonia.Media.SolidColorBrush.ColorProperty;
-                        var __x4 = context;
-                        var __x5 = (object)(__x2).ProvideValue(__x4);
+                        var value = staticResource.ProvideValue(context);
                         context.ProvideTargetProperty = null;
-                        global::CompiledAvaloniaXaml.gw.XamlClosure_54.DynamicSetters_55.DynamicSetter_1((global::Avalonia.Media.SolidColorBrush)(__x44), __x5);
+                        global::CompiledAvaloniaXaml.AvaloniaResources.XamlClosure_54.DynamicSetters_55.DynamicSetter_1(brush, value);
                     }
                     context.PopParent();
                 }
-                return __x1;
+                return brush;
             }
             // Setter methods
             class DynamicSetters_55
@@ -633,11 +593,11 @@ namespace CompiledAvaloniaXaml
                 {
                     if (value is global::Avalonia.UnsetValueType)
                      instance.SetValue(global::Avalonia.Media.SolidColorBrush.ColorProperty, global::Avalonia.AvaloniaProperty.UnsetValue);
-                    else if (value is global::Avalonia.Data.IBinding __x6)
-                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, __x6);
+                    else if (value is global::Avalonia.Data.IBinding binding)
+                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, binding);
                     else {
                if (value is global::Avalonia.Media.Color)
-                (instance).Color = (global::Avalonia.Media.Color)value;
+                instance.Color = (global::Avalonia.Media.Color)value;
                else if (value == null) throw new global::System.NullReferenceException();
                else throw new global::System.InvalidCastException();
                     }
@@ -651,7 +611,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p) 
             {
-                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{NamespaceInfo.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p != null)
                     {
                         var rootProvider = p.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider));
@@ -660,27 +620,23 @@ namespace CompiledAvaloniaXaml
                             context.RootObject = (global::Avalonia.Controls.ResourceDictionary)((global::Avalonia.Markup.Xaml.IRootObjectProvider)rootProvider).RootObject;
                         }
                     }
-                global::Avalonia.Media.SolidColorBrush __x1 = new global::Avalonia.Media.SolidColorBrush();
+                global::Avalonia.Media.SolidColorBrush brush = new global::Avalonia.Media.SolidColorBrush();
                 {
-                    var __x45 = (global::Avalonia.Media.SolidColorBrush)(__x1);
                     // Push before the lookup and pop after it.
-                    context.PushParent(__x45);
-                    var __x46 = (global::Avalonia.Media.SolidColorBrush)__x45;
+                    context.PushParent(brush);
                     { 
-                        var __x3 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
-                        ResourceKey = (object)"_5F9CFB"
+                        var staticResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension(){
+                        ResourceKey = "_5F9CFB"
                         };
-                        var __x2 = (global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension)(__x3);
                         // Target property applies only to this lookup.
                         context.ProvideTargetProperty = global::Avalonia.Media.SolidColorBrush.ColorProperty;
-                        var __x4 = context;
-                        var __x5 = (object)(__x2).ProvideValue(__x4);
+                        var value = staticResource.ProvideValue(context);
                         context.ProvideTargetProperty = null;
-                        global::CompiledAvaloniaXaml.gw.XamlClosure_56.DynamicSetters_57.DynamicSetter_1((global::Avalonia.Media.SolidColorBrush)(__x46), __x5);
+                        global::CompiledAvaloniaXaml.AvaloniaResources.XamlClosure_56.DynamicSetters_57.DynamicSetter_1(brush, value);
                     }
                     context.PopParent();
                 }
-                return __x1;
+                return brush;
             }
             // Setter methods
             class DynamicSetters_57
@@ -693,11 +649,11 @@ namespace CompiledAvaloniaXaml
                 {
                     if (value is global::Avalonia.UnsetValueType)
                      instance.SetValue(global::Avalonia.Media.SolidColorBrush.ColorProperty, global::Avalonia.AvaloniaProperty.UnsetValue);
-                    else if (value is global::Avalonia.Data.IBinding __x6)
-                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, __x6);
+                    else if (value is global::Avalonia.Data.IBinding binding)
+                     global::Avalonia.AvaloniaObjectExtensions.Bind(instance, global::Avalonia.Media.SolidColorBrush.ColorProperty, binding);
                     else {
                if (value is global::Avalonia.Media.Color)
-                (instance).Color = (global::Avalonia.Media.Color)value;
+                instance.Color = (global::Avalonia.Media.Color)value;
                else if (value == null) throw new global::System.NullReferenceException();
                else throw new global::System.InvalidCastException();
                     }

@@ -1,6 +1,6 @@
 namespace CompiledAvaloniaXaml
 {
-    partial class gw {
+    partial class AvaloniaResources {
         // The check box foreground and unchecked-stroke brushes (XamlClosure_8 to _34, the even
         // ones). Like their neighbours XamlClosure_36 to _56, each is a new SolidColorBrush whose
         // Color is the static resource "_5F9CFB"; the steps are written once, in
@@ -28,18 +28,18 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(global::System.IServiceProvider p)
             {
-                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{hb.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
+                var context = new global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(p, new object []{NamespaceInfo.Singleton}, "avares://DALNERIX Scan Product Software/Assets/DALNERIXFluentTheme/CustomValue.axaml");
                 if (p?.GetService(typeof(global::Avalonia.Markup.Xaml.IRootObjectProvider)) is global::Avalonia.Markup.Xaml.IRootObjectProvider rootProvider)
                     context.RootObject = (global::Avalonia.Controls.ResourceDictionary)rootProvider.RootObject;
-                global::Avalonia.Media.SolidColorBrush __x1 = new global::Avalonia.Media.SolidColorBrush();
-                context.PushParent(__x1);
-                var __x2 = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension() { ResourceKey = (object)"_5F9CFB" };
+                global::Avalonia.Media.SolidColorBrush brush = new global::Avalonia.Media.SolidColorBrush();
+                context.PushParent(brush);
+                var staticResource = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension() { ResourceKey = "_5F9CFB" };
                 context.ProvideTargetProperty = global::Avalonia.Media.SolidColorBrush.ColorProperty;
-                var __x5 = (object)__x2.ProvideValue(context);
+                var value = staticResource.ProvideValue(context);
                 context.ProvideTargetProperty = null;
-                DynamicSetters_Accent.DynamicSetter_1(__x1, __x5);
+                DynamicSetters_Accent.DynamicSetter_1(brush, value);
                 context.PopParent();
-                return __x1;
+                return brush;
             }
             // Setter methods
             class DynamicSetters_Accent
@@ -48,10 +48,10 @@ namespace CompiledAvaloniaXaml
                 {
                     if (value is global::Avalonia.UnsetValueType)
                         instance.SetValue(global::Avalonia.Media.SolidColorBrush.ColorProperty, global::Avalonia.AvaloniaProperty.UnsetValue);
-                    else if (value is global::Avalonia.Data.IBinding __x6)
-                        instance.Bind(global::Avalonia.Media.SolidColorBrush.ColorProperty, __x6);
+                    else if (value is global::Avalonia.Data.IBinding binding)
+                        instance.Bind(global::Avalonia.Media.SolidColorBrush.ColorProperty, binding);
                     else if (value is global::Avalonia.Media.Color)
-                        (instance).Color = (global::Avalonia.Media.Color)value;
+                        instance.Color = (global::Avalonia.Media.Color)value;
                     else if (value == null) throw new global::System.NullReferenceException();
                     else throw new global::System.InvalidCastException();
                 }
