@@ -83,8 +83,8 @@ public class BatchUpdateTests
                 box.GetLogicalDescendants().OfType<TextBlock>().Select(t => t.Text)));
             box.Close();
             Until(() => vm.ShowSelectFilePathJZ is null);
-            Assert.False(vm.itemJZ.Completed);
-            Assert.Equal(50, vm.itemJZ.Progress);
+            Assert.False(vm.CurrentItemJZ.Completed);
+            Assert.Equal(50, vm.CurrentItemJZ.Progress);
         }
         finally
         {

@@ -167,29 +167,29 @@ namespace BradeRia.ViewModels
             this.RaisePropertyChanged(nameof(CurrentPage));
         }
         [RelayCommand]
-        private void BtnOnlineListBoxItemDoubleClick(DeviceDetails dds)
+        private void BtnOnlineListBoxItemDoubleClick(DeviceDetails device)
         {
             var deviceSetting = App.Host.Services.GetRequiredService<PDeviceSettingViewModel>();
             // Previous from the settings page returns to the online list.
             deviceSetting.NavigatePreviousView = App.Host.Services.GetRequiredService<POnlineDeviceViewModel>();
             deviceSetting.IsOnlineDevice = true;
-            deviceSetting.Device = dds;
+            deviceSetting.Device = device;
             // Takes the first command setting whose DeviceType equals the device name; null when
             // none matches.
-            deviceSetting.CurrentCommandSetting = ((POnlineDeviceViewModel)deviceSetting.NavigatePreviousView).CurrentCommandSettings.Where(t => t.DeviceType == dds.Name).FirstOrDefault();
+            deviceSetting.CurrentCommandSetting = ((POnlineDeviceViewModel)deviceSetting.NavigatePreviousView).CurrentCommandSettings.Where(t => t.DeviceType == device.Name).FirstOrDefault();
             NavigatePage = deviceSetting;
             TitleText = NavigatePage.TitleText;
             this.RaisePropertyChanged(nameof(IsUseClick));
             this.RaisePropertyChanged(nameof(CurrentPage));
         }
         [RelayCommand]
-        private void BtnOutlineListBoxItemDoubleClick(DeviceDetails dds)
+        private void BtnOutlineListBoxItemDoubleClick(DeviceDetails device)
         {
             var deviceSetting = App.Host.Services.GetRequiredService<PDeviceSettingViewModel>();
             // Previous from the settings page returns to the offline list.
             deviceSetting.NavigatePreviousView = App.Host.Services.GetRequiredService<POutlineDeviceViewModel>();
             deviceSetting.IsOnlineDevice = false;
-            deviceSetting.Device = dds;
+            deviceSetting.Device = device;
             NavigatePage = deviceSetting;
             TitleText = NavigatePage.TitleText;
             this.RaisePropertyChanged(nameof(IsUseClick));

@@ -24,8 +24,8 @@ using System.Threading.Tasks;
 namespace BradeRia.ViewModels;
 public partial class PBatchUpdateViewModel : NavigateViewModelBase
 {
-    private readonly GlobalVariable Gv;
-    private readonly IMessenger Im;
+    private readonly GlobalVariable GlobalVariable;
+    private readonly IMessenger Messenger;
     private readonly ScannerSetting ScannerSetting;
     private readonly XmlDataService XmlDataService;
 
@@ -57,9 +57,9 @@ public partial class PBatchUpdateViewModel : NavigateViewModelBase
     {
         XmlDataService = xmlDataService;
         ScannerSetting = scanner;
-        Im = messenger;
-        Gv = globalVariable;
-        TitleText = "< " + "ID_STRING_BATCHUPDATE".GetLanguage(Gv);
+        Messenger = messenger;
+        GlobalVariable = globalVariable;
+        TitleText = "< " + "ID_STRING_BATCHUPDATE".GetLanguage(GlobalVariable);
         GridConfig = Settings.ColumnsConfig;
         var columnOrdered = from kvp in GridConfig
                                 orderby kvp.Value.Order
@@ -133,20 +133,20 @@ public partial class PBatchUpdateViewModel : NavigateViewModelBase
     {
         if (string.IsNullOrEmpty(ShowSelectFilePath))
         {
-            Im.Send(new ShowMessageBoxMessage
+            Messenger.Send(new ShowMessageBoxMessage
             {
-                Title = "ID_STRING_TIPS".GetLanguage(Gv),
-                Message = "ID_DEVICE_DLG_ON_NOTSELECT".GetLanguage(Gv),
+                Title = "ID_STRING_TIPS".GetLanguage(GlobalVariable),
+                Message = "ID_DEVICE_DLG_ON_NOTSELECT".GetLanguage(GlobalVariable),
                 ButtonDefinitions = ButtonEnum.Ok,
                 Icon = Icon.None
             });
         }
         else if (Selection.SelectedItems.Count <= 0)
         {
-            Im.Send(new ShowMessageBoxMessage
+            Messenger.Send(new ShowMessageBoxMessage
             {
-                Title = "ID_STRING_TIPS".GetLanguage(Gv),
-                Message = "ID_DEVICE_DLG_ON_NOTSELECTDEVICE".GetLanguage(Gv),
+                Title = "ID_STRING_TIPS".GetLanguage(GlobalVariable),
+                Message = "ID_DEVICE_DLG_ON_NOTSELECTDEVICE".GetLanguage(GlobalVariable),
                 ButtonDefinitions = ButtonEnum.Ok,
                 Icon = Icon.None
             });

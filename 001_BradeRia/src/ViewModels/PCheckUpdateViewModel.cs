@@ -32,15 +32,15 @@ namespace BradeRia.ViewModels;
 public partial class PCheckUpdateViewModel : ReactiveObject
 {
     const string appSoftwareDownload = "https://api.vendor-updates.example/api/upgrade.download/appSoftwareDownload";
-    private readonly DownloadConfig Dlc;
-    private readonly GlobalVariable Gv;
-    private readonly IMessenger Im;
+    private readonly DownloadConfig DownloadConfig;
+    private readonly GlobalVariable GlobalVariable;
+    private readonly IMessenger Messenger;
     public bool _loading = false;
     private HttpClient _client;
     private string _UpdateText;
     private bool _IsEnabledUpdateButtom;
     private UpdateButtomState _updateButtom;
-    public string CurrentText { get => "ID_STRING_CURRENT".GetLanguage(Gv) + " " + GlobalData.Config.Version; }
+    public string CurrentText { get => "ID_STRING_CURRENT".GetLanguage(GlobalVariable) + " " + GlobalData.Config.Version; }
     public UpdateButtomState UpdateButtom
     {
         get => _updateButtom;
@@ -49,7 +49,7 @@ public partial class PCheckUpdateViewModel : ReactiveObject
             if (_updateButtom != value)
             {
                 _updateButtom = value;
-                UpdateText = $"ID_STRING_UPDATE_{value}".GetLanguage(Gv);
+                UpdateText = $"ID_STRING_UPDATE_{value}".GetLanguage(GlobalVariable);
                 IsEnabledUpdateButtom = value == UpdateButtomState.None;
                 this.RaisePropertyChanged(nameof(UpdateContext));
             }
@@ -58,7 +58,7 @@ public partial class PCheckUpdateViewModel : ReactiveObject
     public string UpdateText { get => _UpdateText; set => this.RaiseAndSetIfChanged(ref _UpdateText, value); }
 
     public bool IsEnabledUpdateButtom { get => _IsEnabledUpdateButtom; set => this.RaiseAndSetIfChanged(ref _IsEnabledUpdateButtom, value); }
-    string updownPackagePath;
+    string packagePath;
     public string UpdateContext => UpdateButtom is UpdateButtomState.NEWVERSION or UpdateButtomState.INSTALL ? CheckData?.refresh_point_msg : "";
     private Data CheckData { get => _CheckData; set => this.RaiseAndSetIfChanged(ref _CheckData, value); }
     private Data _CheckData;
@@ -69,9 +69,9 @@ public partial class PCheckUpdateViewModel : ReactiveObject
     }
     public PCheckUpdateViewModel(DownloadConfig downloadConfig, GlobalVariable globalVariable, IMessenger messenger)
     {
-        Im = messenger;
-        Gv = globalVariable;
-        Dlc = downloadConfig;
+        Messenger = messenger;
+        GlobalVariable = globalVariable;
+        DownloadConfig = downloadConfig;
         _client = new HttpClient();
         UpdateButtom = UpdateButtomState.CHECKUPDATE;
     }
@@ -86,7 +86,7 @@ public partial class PCheckUpdateViewModel : ReactiveObject
                     await GetNewPackage();
                     break;
                 case UpdateButtomState.NEWVERSION:
-                    await UpdownPackage();
+                    await DownloadPackage();
                     break;
                 case UpdateButtomState.INSTALL:
                     await InstallPackage();
@@ -95,10 +95,10 @@ public partial class PCheckUpdateViewModel : ReactiveObject
         }
         catch (Exception e) when (e is HttpRequestException or TaskCanceledException or JsonException)
         {
-            await Im.Send(new ShowMessageBoxMessage
+            await Messenger.Send(new ShowMessageBoxMessage
             {
-                Title = "ID_STRING_TIPS".GetLanguage(Gv),
-                Message = "ID_STRING_UPDATE_INFO_GETSERVER".GetLanguage(Gv),
+                Title = "ID_STRING_TIPS".GetLanguage(GlobalVariable),
+                Message = "ID_STRING_UPDATE_INFO_GETSERVER".GetLanguage(GlobalVariable),
                 ButtonDefinitions = ButtonEnum.Ok,
                 Icon = Icon.None
             });
@@ -111,31 +111,31 @@ public partial class PCheckUpdateViewModel : ReactiveObject
         var resp = await _client.PostAsync(GlobalData.Config.UpdateServer ?? appSoftwareDownload, content);
         if (!resp.IsSuccessStatusCode)
         {
-            await Im.Send(new ShowMessageBoxMessage
+            await Messenger.Send(new ShowMessageBoxMessage
             {
-                Title = "ID_STRING_TIPS".GetLanguage(Gv),
-                Message = "ID_STRING_UPDATE_INFO_GETSERVER".GetLanguage(Gv),
+                Title = "ID_STRING_TIPS".GetLanguage(GlobalVariable),
+                Message = "ID_STRING_UPDATE_INFO_GETSERVER".GetLanguage(GlobalVariable),
                 ButtonDefinitions = ButtonEnum.Ok,
                 Icon = Icon.None
             });
             return;
         }
         var jsonPackageList = await resp.Content.ReadAsStringAsync();
-        var packages = JsonSerializer.Deserialize<Root>(jsonPackageList, (JsonSerializerOptions)null);
+        var packages = JsonSerializer.Deserialize<Root>(jsonPackageList);
         if (packages is null)
         {
-            await Im.Send(new ShowMessageBoxMessage
+            await Messenger.Send(new ShowMessageBoxMessage
             {
-                Title = "ID_STRING_TIPS".GetLanguage(Gv),
-                Message = "ID_STRING_UPDATE_INFO_GETSERVER".GetLanguage(Gv),
+                Title = "ID_STRING_TIPS".GetLanguage(GlobalVariable),
+                Message = "ID_STRING_UPDATE_INFO_GETSERVER".GetLanguage(GlobalVariable),
                 ButtonDefinitions = ButtonEnum.Ok,
                 Icon = Icon.None
             });
             return;
         }
-        CheckData = packages?.data;
+        CheckData = packages.data;
         if (CheckData is null) return;
-        var sVersion = packages?.data?.version.TrimStart('V') ?? string.Empty;
+        var sVersion = packages.data.version.TrimStart('V') ?? string.Empty;
         if (sVersion == string.Empty)
             return;
         if (GlobalData.Config.Version is null) return;
@@ -151,16 +151,16 @@ public partial class PCheckUpdateViewModel : ReactiveObject
         }
 
     }
-    private async Task UpdownPackage()
+    private async Task DownloadPackage()
     {
         try
         {
             UpdateButtom = UpdateButtomState.LOADING;
             Loading = true;
-            if (CheckData is not null && (CheckData is not null && !string.IsNullOrEmpty(CheckData.url)))
+            if (CheckData is not null && !string.IsNullOrEmpty(CheckData.url))
             {
-                updownPackagePath = Path.Combine(Dlc.DownloadDirect, GlobalData.ApplicationName + " " + CheckData.version + ".exe");
-                if (File.Exists(updownPackagePath))
+                packagePath = Path.Combine(DownloadConfig.DownloadDirect, GlobalData.ApplicationName + " " + CheckData.version + ".exe");
+                if (File.Exists(packagePath))
                 {
                     UpdateButtom = UpdateButtomState.INSTALL;
                     return;
@@ -168,10 +168,10 @@ public partial class PCheckUpdateViewModel : ReactiveObject
                 var resp = await _client.GetAsync(CheckData.url ?? "");
                 if (!resp.IsSuccessStatusCode)
                 {
-                    await Im.Send(new ShowMessageBoxMessage
+                    await Messenger.Send(new ShowMessageBoxMessage
                     {
-                        Title = "ID_STRING_TIPS".GetLanguage(Gv),
-                        Message = "ID_STRING_UPDATE_INFO_GETSERVER".GetLanguage(Gv),
+                        Title = "ID_STRING_TIPS".GetLanguage(GlobalVariable),
+                        Message = "ID_STRING_UPDATE_INFO_GETSERVER".GetLanguage(GlobalVariable),
                         ButtonDefinitions = ButtonEnum.Ok,
                         Icon = Icon.None
                     });
@@ -180,10 +180,10 @@ public partial class PCheckUpdateViewModel : ReactiveObject
                 // Written under another name first, so only a whole package ever stands at the path.
                 using (var stream = resp.Content.ReadAsStream())
                 {
-                    using (var fs = new FileStream(updownPackagePath + ".part", FileMode.Create, FileAccess.Write))
+                    using (var fs = new FileStream(packagePath + ".part", FileMode.Create, FileAccess.Write))
                         stream.CopyTo(fs);
                 }
-                File.Move(updownPackagePath + ".part", updownPackagePath, true);
+                File.Move(packagePath + ".part", packagePath, true);
                 UpdateButtom = UpdateButtomState.INSTALL;
             }
         }
@@ -197,9 +197,9 @@ public partial class PCheckUpdateViewModel : ReactiveObject
     }
     private async Task InstallPackage()
     {
-        if (string.IsNullOrEmpty(updownPackagePath))
+        if (string.IsNullOrEmpty(packagePath))
             return;
-        ExecApp.StartExecutAsync(updownPackagePath, null, true, true);
+        ExecApp.StartExecutAsync(packagePath, null, true, true);
         await ExecApp.StopExecutAsync(GlobalData.ApplicationName);
     }
 }

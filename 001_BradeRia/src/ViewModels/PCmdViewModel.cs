@@ -31,7 +31,7 @@ namespace BradeRia.ViewModels
         private BaudRate _baudRate;
         public BaudRate BaudRate { get => _baudRate; set => this.RaiseAndSetIfChanged(ref _baudRate, value); }
         
-        private readonly IMessenger Im;
+        private readonly IMessenger Messenger;
         
         private DataBit _dataBit;
         public DataBit DataBit { get => _dataBit; set => this.RaiseAndSetIfChanged(ref _dataBit,value); }
@@ -59,7 +59,7 @@ namespace BradeRia.ViewModels
         public PCmdViewModel(GlobalVariable globalVariable , IMessenger messenger, XmlDataService xmlDataService , ScannerSetting scannerSetting) : base()
         {
             XmlDataService = xmlDataService;
-            Im = messenger;
+            Messenger = messenger;
 
             GlobalVariable = globalVariable;
             // Runs before ScannerSetting is assigned, so loading may only rely on XmlDataService
@@ -134,7 +134,7 @@ namespace BradeRia.ViewModels
             catch (Exception)
             {
                 ScannerSetting.CloseScanner();
-                Im.Send(new ShowMessageBoxMessage
+                Messenger.Send(new ShowMessageBoxMessage
                 {
                     Title = "ID_STRING_TIPS".GetLanguage(GlobalVariable),
                     Message = "ID_STRING_INPUTERROR".GetLanguage(GlobalVariable),

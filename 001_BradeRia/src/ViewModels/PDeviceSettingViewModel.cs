@@ -198,12 +198,12 @@ namespace BradeRia.ViewModels
         /// </summary>
         private void LoadXml(bool isOnlineDevice)
         {
-            var cfgxml = XmlDataService.Deserialize<DeviceSettingMenus>(new Uri("avares://DALNERIX Scan Product Software/Assets/Datas/maincfg.xml"));
+            var menuConfig = XmlDataService.Deserialize<DeviceSettingMenus>(new Uri("avares://DALNERIX Scan Product Software/Assets/Datas/maincfg.xml"));
             
-            if (cfgxml != null)
+            if (menuConfig != null)
             {
                 FirstLevelMenus.Clear();
-                FirstLevelMenus.AddRange(cfgxml.MenuItems.Select(s =>
+                FirstLevelMenus.AddRange(menuConfig.MenuItems.Select(s =>
                 {
                     // The display name comes from the language table and is empty when there is no
                     // entry for LangId.
@@ -212,15 +212,15 @@ namespace BradeRia.ViewModels
                 }).Where(t => isOnlineDevice || t.LangId != "ID_CFG_IMAGING").ToList());
             }
 
-            var ccfgxml = XmlDataService.Deserialize<ComboBoxConfigs>(new Uri("avares://DALNERIX Scan Product Software/Assets/Datas/ComboBoxConfigs.xml"));
+            var comboBoxConfigs = XmlDataService.Deserialize<ComboBoxConfigs>(new Uri("avares://DALNERIX Scan Product Software/Assets/Datas/ComboBoxConfigs.xml"));
             
-            if (ccfgxml != null)
+            if (comboBoxConfigs != null)
             {
                 QuickConfigs.Clear();
                 MediaFormats.Clear();
                 BarCodeTypes.Clear();
-                if (ccfgxml.QuickConfigRoot != null && ccfgxml.QuickConfigRoot?.QuickConfigs != null)
-                    QuickConfigs.AddRange(ccfgxml.QuickConfigRoot.QuickConfigs!.Select(s =>
+                if (comboBoxConfigs.QuickConfigRoot != null && comboBoxConfigs.QuickConfigRoot?.QuickConfigs != null)
+                    QuickConfigs.AddRange(comboBoxConfigs.QuickConfigRoot.QuickConfigs!.Select(s =>
                     {
                         // Text starts as a language key and stays as that key when no translation
                         // exists.
@@ -228,15 +228,15 @@ namespace BradeRia.ViewModels
                         return s;
                     }).ToList());
                 
-                if (ccfgxml.MediaFormatRoot != null && ccfgxml.MediaFormatRoot?.MediaFormats != null)
-                    MediaFormats.AddRange(ccfgxml.MediaFormatRoot.MediaFormats!.Select(s =>
+                if (comboBoxConfigs.MediaFormatRoot != null && comboBoxConfigs.MediaFormatRoot?.MediaFormats != null)
+                    MediaFormats.AddRange(comboBoxConfigs.MediaFormatRoot.MediaFormats!.Select(s =>
                     {
                         s.Text = GlobalVariable.LanguagePropertys?.FirstOrDefault(f => f.Name == s.Text)?.Text ?? s.Text;
                         return s;
                     }).ToList());
                 
-                if (ccfgxml.BarCodeTypeRoot != null && ccfgxml.BarCodeTypeRoot?.BarCodeTypes != null)
-                    BarCodeTypes.AddRange(ccfgxml.BarCodeTypeRoot.BarCodeTypes!.Select(s =>
+                if (comboBoxConfigs.BarCodeTypeRoot != null && comboBoxConfigs.BarCodeTypeRoot?.BarCodeTypes != null)
+                    BarCodeTypes.AddRange(comboBoxConfigs.BarCodeTypeRoot.BarCodeTypes!.Select(s =>
                     {
                         s.Text = GlobalVariable.LanguagePropertys?.FirstOrDefault(f => f.Name == s.Text)?.Text ?? s.Text;
                         return s;
@@ -368,28 +368,28 @@ namespace BradeRia.ViewModels
         /// command whose default is "True" set to "False" is added, and set back to "True" is
         /// removed.
         /// </summary>
-        public void AddOrDeleteCommandItem(CommandItem dcmd)
+        public void AddOrDeleteCommandItem(CommandItem command)
         {
-            if (CurrentCommandSetting != null && CurrentCommandSetting.Items.Any(a => a.Name == dcmd.Name && a.Value == dcmd.Value))
+            if (CurrentCommandSetting != null && CurrentCommandSetting.Items.Any(a => a.Name == command.Name && a.Value == command.Value))
             {
-                if (Commands.Any(a => a.Name == dcmd.Name))
+                if (Commands.Any(a => a.Name == command.Name))
                 {
-                    Commands.Remove(Commands.First(f => f.Name == dcmd.Name));
+                    Commands.Remove(Commands.First(f => f.Name == command.Name));
                 }
             }
             else
             {
-                if (Commands.Any(a => a.Name == dcmd.Name))
+                if (Commands.Any(a => a.Name == command.Name))
                 {
                     // An item without a Description never overwrites an existing entry with the
                     // same name.
-                    if (dcmd.Description == null) return;
+                    if (command.Description == null) return;
                     
-                    Commands.Replace(Commands.First(f => f.Name == dcmd.Name), dcmd);
+                    Commands.Replace(Commands.First(f => f.Name == command.Name), command);
                 }
                 else
                 {
-                    Commands?.Insert(0, dcmd);
+                    Commands?.Insert(0, command);
                 }
             }
         }
@@ -398,9 +398,9 @@ namespace BradeRia.ViewModels
         /// The page is reinitialised so its controls show the default again for the removed item.
         /// </summary>
         [RelayCommand]
-        private void Undo(CommandItem dcmd)
+        private void Undo(CommandItem command)
         {
-            Commands?.Remove(dcmd);
+            Commands?.Remove(command);
             
             CurrentPage?.InitSetting(Commands, CurrentCommandSetting?.Items);
         }
@@ -603,9 +603,6 @@ namespace BradeRia.ViewModels
                     // The new item carries the _PWBENA name and replaces the changed _GRBENA
                     // entry, so only _PWBENA is sent in this case.
                     commands.Replace(item2, item);
-                    item1 = null;
-                    item2 = null;
-                    item = null;
                 }
                 else if (commands.Any(t => t.Name == "_PWBENA") && !commands.Any(t => t.Name == "_GRBENA"))
                 {
@@ -631,9 +628,6 @@ namespace BradeRia.ViewModels
                     // The new item carries the _GRBENA name and replaces the changed _PWBENA
                     // entry, so only _GRBENA is sent in this case.
                     commands.Replace(item2, item);
-                    item1 = null;
-                    item2 = null;
-                    item = null;
                 }
                 else if (commands.Any(t => t.Name == "_PWBENA") && commands.Any(t => t.Name == "_GRBENA"))
                 {
@@ -660,9 +654,6 @@ namespace BradeRia.ViewModels
                     // combined value.
                     commands.Replace(item2, new CommandItem { Name = item2.Name, Description = item2.Description, Value = value});
                     commands.Replace(item1, new CommandItem { Name = item1.Name, Description = item1.Description, Value = value});
-                    item1 = null;
-                    item2 = null;
-                    value = null;
                 }
                     
                 // Commands go out 800 ms apart, one at a time. The loop stops at the first reply
@@ -707,7 +698,7 @@ namespace BradeRia.ViewModels
                 desktop.MainWindow?.StorageProvider is not { } provider)
                 throw new NullReferenceException("Missing StorageProvider instance.");
 
-            var file = await provider.SaveFilePickerAsync(new FilePickerSaveOptions()
+            return await provider.SaveFilePickerAsync(new FilePickerSaveOptions()
             {
                 Title = "Save Xml File",
                 FileTypeChoices = new List<FilePickerFileType>()
@@ -721,8 +712,6 @@ namespace BradeRia.ViewModels
                     }
                 }
             });
-
-            return file;
         }
 
         private async Task<IStorageFile?> DoOpenFilePickerAsync()

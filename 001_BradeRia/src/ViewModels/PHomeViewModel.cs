@@ -52,13 +52,13 @@ namespace BradeRia.ViewModels
 
             // WhenAnyValue also emits the current value on subscribe, so the default language is
             // applied and saved once at construction.
-            this.WhenAnyValue(x => x.LanguageType).ObserveOn(RxApp.MainThreadScheduler).Subscribe(DoGetLanguage);
+            this.WhenAnyValue(x => x.LanguageType).ObserveOn(RxApp.MainThreadScheduler).Subscribe(DoSetLanguage);
         }
 
         public void LoadLanguageType()
         {
             // With no configured languages the list stays empty and LanguageType stays null, which
-            // DoGetLanguage ignores.
+            // DoSetLanguage ignores.
             if (GlobalVariable.LanguageTypePropertys != null && GlobalVariable.LanguageTypePropertys.Count > 0)
             {
                 this.LanguageTypes.AddRange(GlobalVariable.LanguageTypePropertys);
@@ -70,7 +70,7 @@ namespace BradeRia.ViewModels
         /// Loads the strings first so the title and the main window are rebuilt in the new
         /// language, then persists the choice.
         /// </summary>
-        public void DoGetLanguage(LanguageType languageType)
+        public void DoSetLanguage(LanguageType languageType)
         {
             if (languageType == null) return;
 
@@ -79,8 +79,6 @@ namespace BradeRia.ViewModels
 
             GlobalData.Config.Language = languageType.Name;
             GlobalData.Save();
-
-            string val = GlobalData.Config.Language;
 
             this.TitleText = "ID_STRING_DEVICE_MAIN".GetLanguage(GlobalVariable);
 

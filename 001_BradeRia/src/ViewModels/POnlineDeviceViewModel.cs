@@ -100,23 +100,23 @@ namespace BradeRia.ViewModels
                 CurrentCommandSettings.Clear();
                 
                 // The settings read and the open below run once per device.
-                List<DeviceDetails> DeviceList = _scannerHelper.GetOnlineDevice();
+                List<DeviceDetails> deviceList = _scannerHelper.GetOnlineDevice();
 
-                if (DeviceList != null &&  DeviceList.Count != 0 && !DeviceList.Any(r => int.Parse(new string(r.Version.Skip(3).Take(4).ToArray())) < 441))
+                if (deviceList != null &&  deviceList.Count != 0 && !deviceList.Any(r => int.Parse(new string(r.Version.Skip(3).Take(4).ToArray())) < 441))
                 {
-                    foreach (var Device in DeviceList)
+                    foreach (var device in deviceList)
                     {
                         //执行获取当前设备的配置
-                        DeviceSettingDto.CommandSetting commandSetting = await _scannerHelper.GetAllScannerSetting(Device.Name, Device.COM);
+                        DeviceSettingDto.CommandSetting commandSetting = await _scannerHelper.GetAllScannerSetting(device.Name, device.COM);
                         CurrentCommandSettings.Add(commandSetting);
                         
                         //打开设备
-                        string desc = $"protocol=virtual serial port,model={Device.Name},serialport={new string(Device.COM.Skip(3).ToArray())},baudrate=9600";
+                        string desc = $"protocol=virtual serial port,model={device.Name},serialport={new string(device.COM.Skip(3).ToArray())},baudrate=9600";
                         int openResult = ScannerSetting.OpenScanner(desc);
                         // Zero means the open succeeded; the device is then added to the list.
                         if (openResult == 0)
                         {
-                            FirstLevelMenus.Add(Device);
+                            FirstLevelMenus.Add(device);
                             FirstLevelMenu = FirstLevelMenus.FirstOrDefault();
                         }
                         // The scanner is held open for 500 ms before closing, and the loop moves
@@ -127,7 +127,7 @@ namespace BradeRia.ViewModels
                     RefreshEnabled = true;
                     Loading = false;
                 }
-                else if (DeviceList != null && DeviceList.Count > 0 && DeviceList.Any(r => int.Parse(new string(r.Version.Skip(3).Take(4).ToArray())) < 441))
+                else if (deviceList != null && deviceList.Count > 0 && deviceList.Any(r => int.Parse(new string(r.Version.Skip(3).Take(4).ToArray())) < 441))
                 {
                    
                     RefreshEnabled = true;

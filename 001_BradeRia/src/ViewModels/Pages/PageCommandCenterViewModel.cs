@@ -24,16 +24,16 @@ public partial class PageCommandCenterViewModel : PageViewModelBase
     private static DeviceDetails? _deviceDetail = null;
     readonly ScannerHelper _scannerHelper;
 
-    readonly GlobalVariable Gv;
+    readonly GlobalVariable GlobalVariable;
 
-    readonly IMessenger Im;
+    readonly IMessenger Messenger;
 
     public PageCommandCenterViewModel(
         GlobalVariable globalVariable, ScannerSetting scannerSetting,
         IMessenger messenger, XmlDataService xmlDataService)
     {
-        Im = messenger;
-        Gv = globalVariable;
+        Messenger = messenger;
+        GlobalVariable = globalVariable;
         _scannerSetting = scannerSetting;
     }
 
@@ -94,10 +94,10 @@ public partial class PageCommandCenterViewModel : PageViewModelBase
             // typed text is kept.
             if (_scannerSetting.CommandInteraction(CmdText.Trim()) != 0)
             {
-                _ = Im.Send(new ShowMessageBoxMessage
+                _ = Messenger.Send(new ShowMessageBoxMessage
                 {
-                    Title = "ID_STRING_TIPS".GetLanguage(Gv),
-                    Message = "ID_STRING_SCANNER_NOT_FOUND".GetLanguage(Gv),
+                    Title = "ID_STRING_TIPS".GetLanguage(GlobalVariable),
+                    Message = "ID_STRING_SCANNER_NOT_FOUND".GetLanguage(GlobalVariable),
                     ButtonDefinitions = ButtonEnum.Ok,
                     Icon = MsBox.Avalonia.Enums.Icon.None
                 });
@@ -109,10 +109,10 @@ public partial class PageCommandCenterViewModel : PageViewModelBase
         }
         catch (Exception)
         {
-            _ = Im.Send(new ShowMessageBoxMessage
+            _ = Messenger.Send(new ShowMessageBoxMessage
             {
-                Title = "ID_STRING_TIPS".GetLanguage(Gv),
-                Message = "ID_STRING_INPUTERROR".GetLanguage(Gv),
+                Title = "ID_STRING_TIPS".GetLanguage(GlobalVariable),
+                Message = "ID_STRING_INPUTERROR".GetLanguage(GlobalVariable),
                 ButtonDefinitions = ButtonEnum.Ok,
                 Icon = MsBox.Avalonia.Enums.Icon.None
             });
