@@ -19,7 +19,7 @@ namespace BradeRia.Helpers
         #region 委托定义
         public delegate void CallbackDelegateBool(bool result);
         public delegate void CallbackDelegateInt(int result);
-        public delegate void CallbackDelegateIntInt(int result1, int resylt2);
+        public delegate void CallbackDelegateIntInt(int result1, int result2);
         #endregion
         /// <summary>
         /// What a setter answers; ScannerInvoke's default also counts as ACK.
@@ -318,8 +318,8 @@ namespace BradeRia.Helpers
                         _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetCode39TransmitCheckBit({int.Parse(Command.Value)})");
                         return ScannerSetting.SetCode39TransmitCheckBit(int.Parse(Command.Value));
                     case DeviceSettingDto.CommandItemType._C39ASC:
-                        _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetISetCode39FullASCIIConversionSSN({bool.Parse(Command.Value)})");
-                        return ScannerSetting.SetISetCode39FullASCIIConversionSSN(bool.Parse(Command.Value));
+                        _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetCode39FullASCIIConversion({bool.Parse(Command.Value)})");
+                        return ScannerSetting.SetCode39FullASCIIConversion(bool.Parse(Command.Value));
                     case DeviceSettingDto.CommandItemType._C39E32:
                         _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetCode39ToCode32({bool.Parse(Command.Value)})");
                         return ScannerSetting.SetCode39ToCode32(bool.Parse(Command.Value));
@@ -593,13 +593,13 @@ namespace BradeRia.Helpers
                     case DeviceSettingDto.CommandItemType._TSUENA:
                         _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n 设置SetCodeDataEndSuffix({int.Parse(Command.Value)})");
                         return ScannerSetting.SetCodeDataEndSuffix(int.Parse(Command.Value));
-                    // Any type without a case here returns 1 and nothing is sent.
-                    default: return 1;
+                    // Any type without a case here returns ACK and nothing is sent.
+                    default: return (int)ScannerResult.ACK;
                 }
             }
             else
             {
-                return 1;
+                return (int)ScannerResult.ACK;
             }
         }
 
@@ -614,14 +614,14 @@ namespace BradeRia.Helpers
             DeviceSettingDto.CommandSetting CommandSetting = new();
             // Skip(3) drops the first three characters of the port name, so "COM5" becomes "5".
             // The port name must therefore start with a three-letter prefix.
-            string desc = $"protocol=virtual serial port,model={name},serialport={new string(com.Skip(3).ToArray().ToArray())},baudrate=9600";
+            string desc = $"protocol=virtual serial port,model={name},serialport={new string(com.Skip(3).ToArray())},baudrate=9600";
             ScannerSetting.OpenScanner(desc);
             // Each setup step is followed by a pause of 500 ms. The waits block the calling
             // thread, not just this task.
             Task.Delay(500).Wait();
             // Code sound is switched off for the whole read-out and switched back on at the end.
             // If an exception is thrown between the two, it stays off and the port stays open.
-            int returndata = ScannerSetting.SetCodeSound(false);
+            ScannerSetting.SetCodeSound(false);
             Task.Delay(500).Wait();
             //开始读取当前扫描器所有设置
             CommandSetting.DeviceType = name;
@@ -640,7 +640,7 @@ namespace BradeRia.Helpers
                 CommandSetting.Items.Add(GetIntCommandItem(DeviceSettingDto.CommandItemType._SCNMOD));
                 CommandSetting.Items.Add(GetIntCommandItem(DeviceSettingDto.CommandItemType._NOMR));
                 // Both values are stored with two zeros appended, so a reported 30 becomes "3000".
-                // When the barcode data is built, types 13 and 14 divide their value by 100, so
+                // When the barcode data is built, _ORTSET and _RRDDUR divide their value by 100, so
                 // "3000" goes back to the byte 30.
                 CommandSetting.Items.Add(GetIntCommandItem(DeviceSettingDto.CommandItemType._MSFRAR));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._CENTERAIM));
@@ -648,8 +648,8 @@ namespace BradeRia.Helpers
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._BSSSWV));
                 // The appended zeros are added after the read. If the read gave null, Value
                 // becomes just "00".
-                var itortset = GetIntCommandItem(DeviceSettingDto.CommandItemType._ORTSET); itortset.Value += "00"; CommandSetting.Items.Add(itortset);
-                var irrdur = GetIntCommandItem(DeviceSettingDto.CommandItemType._RRDDUR); irrdur.Value += "00"; CommandSetting.Items.Add(irrdur);
+                var ortsetItem = GetIntCommandItem(DeviceSettingDto.CommandItemType._ORTSET); ortsetItem.Value += "00"; CommandSetting.Items.Add(ortsetItem);
+                var rrddurItem = GetIntCommandItem(DeviceSettingDto.CommandItemType._RRDDUR); rrddurItem.Value += "00"; CommandSetting.Items.Add(rrddurItem);
                 CommandSetting.Items.Add(GetIntCommandItem(DeviceSettingDto.CommandItemType._SENLVL));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._PWBENA));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._GRBENA));
@@ -739,16 +739,11 @@ namespace BradeRia.Helpers
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._HXINV));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._MXCENA));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._GMCENA));
-                var iRISBNINV = GetBoolCommandItem(DeviceSettingDto.CommandItemType._RISBNINV);
-                CommandSetting.Items.Add(iRISBNINV);
-                var iRMEINV = GetBoolCommandItem(DeviceSettingDto.CommandItemType._RMEINV);
-                CommandSetting.Items.Add(iRMEINV);
-                var iRPFINV = GetBoolCommandItem(DeviceSettingDto.CommandItemType._RPFINV);
-                CommandSetting.Items.Add(iRPFINV);
-                var iPASANAINV = GetBoolCommandItem(DeviceSettingDto.CommandItemType._PASANAINV);
-                CommandSetting.Items.Add(iPASANAINV);
-                var iPASINV = GetBoolCommandItem(DeviceSettingDto.CommandItemType._PASINV);
-                CommandSetting.Items.Add(iPASINV);
+                CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._RISBNINV));
+                CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._RMEINV));
+                CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._RPFINV));
+                CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._PASANAINV));
+                CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._PASINV));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._RISBNENA));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._RMEENA));
                 CommandSetting.Items.Add(GetBoolCommandItem(DeviceSettingDto.CommandItemType._RPFENA));
@@ -813,13 +808,13 @@ namespace BradeRia.Helpers
         {
             int OutParamDataCount = 0;
             int length = 16;
-            byte[] buffer1 = new byte[length];
-            int query = ScannerSetting.QueryCommandSetting((int)commandItemType, length, buffer1, ref OutParamDataCount);
+            byte[] buffer = new byte[length];
+            int query = ScannerSetting.QueryCommandSetting((int)commandItemType, length, buffer, ref OutParamDataCount);
             string? result = null;
             // If the device returns no data, Value stays null. Callers must treat null as
             // "unknown", not as 0.
             if (OutParamDataCount >= 1)
-                result = $"{buffer1.Take(OutParamDataCount).Aggregate(0, (v, b) => v << 8 | b)}"!;
+                result = $"{buffer.Take(OutParamDataCount).Aggregate(0, (v, b) => v << 8 | b)}";
             _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n {commandItemType} 查询响应:{query} 接收到:{result} ");
             return new() { Name = commandItemType.ToString(), Value = result };
         }
@@ -833,8 +828,8 @@ namespace BradeRia.Helpers
         {
             int OutParamDataCount = 0;
             int length = 16;
-            byte[] buffer1 = new byte[length];
-            int query = ScannerSetting.QueryCommandSetting((int)commandItemType, length, buffer1, ref OutParamDataCount);
+            byte[] buffer = new byte[length];
+            int query = ScannerSetting.QueryCommandSetting((int)commandItemType, length, buffer, ref OutParamDataCount);
             // Any non-zero query result is reported as "False", not as an error. A failed read
             // therefore looks the same as a setting that is switched off.
             if (query != 0)
@@ -843,54 +838,54 @@ namespace BradeRia.Helpers
             }
             // The device answers with at least one byte, and only the last byte counts. If the
             // call succeeds but returns no bytes, the index is -1 and this throws.
-            if (buffer1[OutParamDataCount - 1] == 0)
+            if (buffer[OutParamDataCount - 1] == 0)
             {
                 if (commandItemType == DeviceSettingDto.CommandItemType._PWBENA)
                 {
-                    buffer1[OutParamDataCount - 1] = 0;
+                    buffer[OutParamDataCount - 1] = 0;
                 }
                 else if (commandItemType == DeviceSettingDto.CommandItemType._GRBENA)
                 {
-                    buffer1[OutParamDataCount - 1] = 0;
+                    buffer[OutParamDataCount - 1] = 0;
                 }
             }
-            else if (buffer1[OutParamDataCount - 1] == 1)
+            else if (buffer[OutParamDataCount - 1] == 1)
             {
                 if (commandItemType == DeviceSettingDto.CommandItemType._PWBENA)
                 {
-                    buffer1[OutParamDataCount - 1] = 1;
+                    buffer[OutParamDataCount - 1] = 1;
                 }
                 else if (commandItemType == DeviceSettingDto.CommandItemType._GRBENA)
                 {
-                    buffer1[OutParamDataCount - 1] = 1;
+                    buffer[OutParamDataCount - 1] = 1;
                 }
             }
-            else if (buffer1[OutParamDataCount - 1] == 2)
+            else if (buffer[OutParamDataCount - 1] == 2)
             {
                 if (commandItemType == DeviceSettingDto.CommandItemType._PWBENA)
                 {
-                    buffer1[OutParamDataCount - 1] = 0;
+                    buffer[OutParamDataCount - 1] = 0;
                 }
                 else if (commandItemType == DeviceSettingDto.CommandItemType._GRBENA)
                 {
-                    buffer1[OutParamDataCount - 1] = 1;
+                    buffer[OutParamDataCount - 1] = 1;
                 }
             }
-            else if (buffer1[OutParamDataCount - 1] == 3)
+            else if (buffer[OutParamDataCount - 1] == 3)
             {
                 if (commandItemType == DeviceSettingDto.CommandItemType._PWBENA)
                 {
-                    buffer1[OutParamDataCount - 1] = 1;
+                    buffer[OutParamDataCount - 1] = 1;
                 }
                 else if (commandItemType == DeviceSettingDto.CommandItemType._GRBENA)
                 {
-                    buffer1[OutParamDataCount - 1] = 0;
+                    buffer[OutParamDataCount - 1] = 0;
                 }
             }
-            _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n {commandItemType} 查询响应:{query} 接收到:{buffer1?[0]} ");
+            _logHelper.WriteDebug("ScannerHelper", $"{DateTime.Now:yyyy-MM-dd HH:mm:ss}\r\n {commandItemType} 查询响应:{query} 接收到:{buffer[0]} ");
             // Only 0 maps to "False". Every other last byte, including values above 1, maps to
             // "True".
-            return new() { Name = commandItemType.ToString(), Value = buffer1?[OutParamDataCount - 1] == 0 ? "False" : "True" };
+            return new() { Name = commandItemType.ToString(), Value = buffer[OutParamDataCount - 1] == 0 ? "False" : "True" };
         }
 
         /// <summary>
@@ -903,7 +898,7 @@ namespace BradeRia.Helpers
             int OutDataLen = 1024;
             byte[] OutData = new byte[OutDataLen];
             int OutParamDataCount = 0;
-            int result = ScannerSetting.GetSerialPortDevice(OutDataLen, OutData, ref OutParamDataCount);//获取已连接设备
+            ScannerSetting.GetSerialPortDevice(OutDataLen, OutData, ref OutParamDataCount);//获取已连接设备
             if (OutParamDataCount == 0)
                 return null;
             // Converting to hex and back gives the same bytes that were received. Only the first
@@ -933,39 +928,39 @@ namespace BradeRia.Helpers
                     string com = item.Split(',')[0];
                     // The first three characters of the serial field are dropped. The remaining
                     // text is kept as the SN, and its first six characters give the catalogue key.
-                    string trueVersion = new(item.Split(',')[1].Skip(3).ToArray());
-                    var type = new string(trueVersion.Take(6).ToArray());
+                    string serialNumber = new(item.Split(',')[1].Skip(3).ToArray());
+                    var deviceKey = new string(serialNumber.Take(6).ToArray());
                     // Some serials do not carry a catalogue key in their first six characters, so
                     // they are mapped by rule. An 8-character serial starting with '2', or a
                     // 14-character serial starting with "00000099", maps to "BR5200". A
                     // 14-character serial starting with "00000098" maps to "EL3000".
-                    if (trueVersion.Length == 8 && new string(trueVersion.Take(8).ToArray())![0] == '2')
+                    if (serialNumber.Length == 8 && serialNumber[0] == '2')
                     {
-                        type = "BR5200";
+                        deviceKey = "BR5200";
                     }
-                    else if (trueVersion.Length == 14 && new string(trueVersion.Take(8).ToArray()) == "00000099")//XX通用型特殊处理
+                    else if (serialNumber.Length == 14 && new string(serialNumber.Take(8).ToArray()) == "00000099")//XX通用型特殊处理
                     {
-                        type = "BR5200";
+                        deviceKey = "BR5200";
                     }
-                    else if (trueVersion.Length == 14 && new string(trueVersion.Take(8).ToArray()) == "00000098")
+                    else if (serialNumber.Length == 14 && new string(serialNumber.Take(8).ToArray()) == "00000098")
                     {
-                        type = "EL3000";
+                        deviceKey = "EL3000";
                     }
                     // The first four characters of the version field are dropped.
-                    var version = item.Split(',')[2]?.Skip(4).ToArray();
+                    var version = item.Split(',')[2].Skip(4).ToArray();
                     var newversion = new string(version);
                     // Every catalogue group is searched. If the key appears in more than one
                     // group, the match from the last group wins.
                     foreach (DeviceDetails child in deviceInfos.Devices)
                     {
-                        DeviceDetails childInfo = child.ChildDevices.Where(t => t.Key == type).FirstOrDefault();
+                        DeviceDetails childInfo = child.ChildDevices.Where(t => t.Key == deviceKey).FirstOrDefault();
                         if (childInfo == null)
                             continue;
                         deviceDetails = new DeviceDetails
                         {
                             Name = childInfo.Name,
                             Version = newversion,
-                            SN = trueVersion,
+                            SN = serialNumber,
                             COM = com,
                             Set = childInfo.Set,
                             Barcode = childInfo.Barcode,
@@ -1004,8 +999,8 @@ namespace BradeRia.Helpers
             int OutParamDataCount = 0;
             // The sub-command 0x30 is used only to learn the scanner's barcode command type from
             // OutData[1]. The result code is ignored, so on failure the type byte is 0.
-            int result = ScannerSetting.GetBarCodeCmd(commandItemType, [(byte)0x30], OutDataLen, OutData, ref OutParamDataCount);
-            var DeviceType = OutData[1];
+            ScannerSetting.GetBarCodeCmd(commandItemType, [0x30], OutDataLen, OutData, ref OutParamDataCount);
+            var barcodeCommandType = OutData[1];
             #endregion
 
             #region 增加指令对应的type
@@ -1431,14 +1426,14 @@ namespace BradeRia.Helpers
             // "type|0xNN" below.
             if (!commandItem.Value.Contains('|'))//判断值类型
             {
-                // A one-character value, or one of the listed type numbers, is stored as one byte.
+                // A one-character value, or one of the listed types, is stored as one byte.
                 // The cast keeps only the low 8 bits, so "300" becomes 44, and a non-numeric value
                 // adds nothing.
-                if (commandItem.Value.Length == 1 || commandItemType == 15 || commandItemType == 138 || commandItemType == 139 || commandItemType == 126)//long类型或双bytem
+                if (commandItem.Value.Length == 1 || commandItemType == (int)DeviceSettingDto.CommandItemType._SENLVL || commandItemType == (int)DeviceSettingDto.CommandItemType._NOCBSB || commandItemType == (int)DeviceSettingDto.CommandItemType._SNOCAB || commandItemType == (int)DeviceSettingDto.CommandItemType._ITFCB)//long类型或双bytem
                 {
-                    if (int.TryParse(commandItem.Value, out int longv))
+                    if (int.TryParse(commandItem.Value, out int number))
                     {
-                        data.Add((byte)longv);
+                        data.Add((byte)number);
                     }
                 }
                 else if (commandItem.Value == "True")
@@ -1449,15 +1444,15 @@ namespace BradeRia.Helpers
                 {
                     data.Add(0x00);
                 }
-                else if (commandItemType == 13 || commandItemType == 14)
+                else if (commandItemType == (int)DeviceSettingDto.CommandItemType._ORTSET || commandItemType == (int)DeviceSettingDto.CommandItemType._RRDDUR)
                 {
-                    if (int.TryParse(commandItem.Value, out int ICSCT))
+                    if (int.TryParse(commandItem.Value, out int timeout))
                     {
                         // This divides by 100 to undo the "00" appended on read, so "3000" becomes
                         // 30. The cast to byte keeps only the low 8 bits, so any quotient above
                         // 255 wraps around.
-                        ICSCT /= 100;
-                        data.Add((byte)ICSCT);
+                        timeout /= 100;
+                        data.Add((byte)timeout);
                     }
                 }
             }
@@ -1468,29 +1463,29 @@ namespace BradeRia.Helpers
                 switch ((DeviceSettingDto.CommandItemType)commandItemType)
                 {
                     case DeviceSettingDto.CommandItemType._HIDLCCF:
-                        var HIDLCCFs = commandItem.Value.Split('|');
+                        var hidlccfParts = commandItem.Value.Split('|');
                         data.Add(0x01);//HIDLCCF CommandID 格式：CtrlCmd +’HIDLCCF’+ SP + TYPE + SP + DATA + CR。
-                        if (byte.TryParse(HIDLCCFs[0], out byte HIDLCCFTYPE))
+                        if (byte.TryParse(hidlccfParts[0], out byte hidlccfType))
                         {
-                            data.Add(HIDLCCFTYPE);
+                            data.Add(hidlccfType);
                         }
                         // The second part counts only with a "0x" or "0X" prefix. For "0|", only
                         // the type byte is added, so the command is one byte shorter.
-                        if (HIDLCCFs[1].StartsWith("0X", StringComparison.OrdinalIgnoreCase) && byte.TryParse(HIDLCCFs[1].Substring(2), System.Globalization.NumberStyles.HexNumber, null, out byte bHIDLCCFsTYPE))
+                        if (hidlccfParts[1].StartsWith("0X", StringComparison.OrdinalIgnoreCase) && byte.TryParse(hidlccfParts[1].Substring(2), System.Globalization.NumberStyles.HexNumber, null, out byte hidlccfData))
                         {
-                            data.Add(bHIDLCCFsTYPE);
+                            data.Add(hidlccfData);
                         }
                         break;
                     case DeviceSettingDto.CommandItemType._HIDPLCCF:
-                        var HIDPLCCFs = commandItem.Value.Split('|');
+                        var hidplccfParts = commandItem.Value.Split('|');
                         data.Add(0x02);//HIDPLCCF CommandID 格式：CtrlCmd + ’HIDPLCCF’ + SP + TYPE + SP + DATA + CR。
-                        if (byte.TryParse(HIDPLCCFs[0], out byte HIDPLCCFTYPE))
+                        if (byte.TryParse(hidplccfParts[0], out byte hidplccfType))
                         {
-                            data.Add(HIDPLCCFTYPE);
+                            data.Add(hidplccfType);
                         }
-                        if (HIDPLCCFs[1].StartsWith("0X", StringComparison.OrdinalIgnoreCase) && byte.TryParse(HIDPLCCFs[1].Substring(2), System.Globalization.NumberStyles.HexNumber, null, out byte bHIDPLCCFTYPE))
+                        if (hidplccfParts[1].StartsWith("0X", StringComparison.OrdinalIgnoreCase) && byte.TryParse(hidplccfParts[1].Substring(2), System.Globalization.NumberStyles.HexNumber, null, out byte hidplccfData))
                         {
-                            data.Add(bHIDPLCCFTYPE);
+                            data.Add(hidplccfData);
                         }
                         break;
                     default:
@@ -1503,18 +1498,18 @@ namespace BradeRia.Helpers
             // The package is the fixed prefix "+N+S-", then the device type byte, then the type
             // prefix and value bytes. For example, "True" on a one-byte type 0x04 gives 2B 4E 2B
             // 53 2D, the type byte, 04, 01.
-            List<byte> rawpackage = [];
-            rawpackage.Add((byte)0x2B);//固定前缀 +
-            rawpackage.Add((byte)0x4E);//固定前缀 N
-            rawpackage.Add((byte)0x2B);//固定前缀 +
-            rawpackage.Add((byte)0x53);//固定前缀 S
-            rawpackage.Add((byte)0x2D);//固定前缀 -
-            rawpackage.Add(DeviceType);//OutData[1]扫描器条码指令类型
-            foreach (var item in data.ToArray())
-                rawpackage.Add(item);
+            List<byte> rawPackage = [];
+            rawPackage.Add(0x2B);//固定前缀 +
+            rawPackage.Add(0x4E);//固定前缀 N
+            rawPackage.Add(0x2B);//固定前缀 +
+            rawPackage.Add(0x53);//固定前缀 S
+            rawPackage.Add(0x2D);//固定前缀 -
+            rawPackage.Add(barcodeCommandType);//OutData[1]扫描器条码指令类型
+            foreach (var item in data)
+                rawPackage.Add(item);
             #endregion
 
-            return rawpackage.ToArray();
+            return rawPackage.ToArray();
         }
     }
 }

@@ -56,11 +56,11 @@ namespace BradeRia.Helpers.ScannerSettings
         {
             // There is no zero-handle guard here, so a second call passes a zero handle to the
             // driver instead of returning -1 early.
-            var nRet = scannerSetting?.DestoryScanner(Scanner) ?? -1;
+            var result = scannerSetting?.DestoryScanner(Scanner) ?? -1;
             // The handle is cleared whatever the driver returned. From then on, every guarded
             // method returns -1, because nothing in this class creates a new handle.
             Scanner = IntPtr.Zero;
-            return nRet;
+            return result;
         }
 
         /// <summary>
@@ -782,11 +782,9 @@ namespace BradeRia.Helpers.ScannerSettings
         /// 设置条码扫描器 Code 39 条码解码时对 2 字符组合码的转换功能
         /// </summary>
         /// <param name="state">true - 开启 false - 关闭</param>
-        public int SetISetCode39FullASCIIConversionSSN(bool state)
+        public int SetCode39FullASCIIConversion(bool state)
         {
             if (Scanner == IntPtr.Zero) return -1;
-            // The public name differs from the driver method it forwards to. Callers must use this
-            // name, while the driver entry point is SetCode39FullASCIIConversion.
             return scannerSetting?.SetCode39FullASCIIConversion(Scanner,state) ?? -1;
         }
 
@@ -1508,15 +1506,15 @@ namespace BradeRia.Helpers.ScannerSettings
         /// <summary>
         /// 设置条码扫描器在经典蓝牙 HID 和 USB HID 通讯模式下的尾部控制字符设置
         /// </summary>
-        /// <param name="state">0x00 - 主动调整 1 - 自定义</param>
+        /// <param name="model">0x00 - 主动调整 1 - 自定义</param>
         /// <param name="data">model 领 1 时有效 带清 0x04 控制字符</param>
         /// <returns></returns>
-        public int SetHIDPostControlCharacterForm(int state,byte data)
+        public int SetHIDPostControlCharacterForm(int model,byte data)
         {
             if (Scanner == IntPtr.Zero) return -1;
-            // This follows the same pattern as the leading-character setter: the state and data
+            // This follows the same pattern as the leading-character setter: the model and data
             // byte are forwarded unchecked.
-            return scannerSetting?.SetHIDPostControlCharacterForm(Scanner,state,data) ?? -1;
+            return scannerSetting?.SetHIDPostControlCharacterForm(Scanner,model,data) ?? -1;
         }
 
         /// <summary>
@@ -2004,39 +2002,39 @@ namespace BradeRia.Helpers.ScannerSettings
         /// <summary>
         /// HN3508 固件升级
         /// </summary>
-        /// <param name="Scanner"></param>
+        /// <param name="scanner"></param>
         /// <returns></returns>
-        public int HN3508_SDKUpdateFirmware(ref nint Scanner)
+        public int HN3508_SDKUpdateFirmware(ref nint scanner)
         {
-            // The parameter named Scanner hides the field. Any value the driver writes back goes
-            // to the caller's variable, not to this class's handle, and there is no zero check.
-            return scannerSetting?.HN3508_SDKUpdateFirmware(ref Scanner) ?? -1;
+            // Any value the driver writes back goes to the caller's variable, not to this class's
+            // handle, and there is no zero check.
+            return scannerSetting?.HN3508_SDKUpdateFirmware(ref scanner) ?? -1;
         }
 
         /// <summary>
         /// 获取 HN3508 升级进度
         /// </summary>
-        /// <param name="Scanner"></param>
+        /// <param name="scanner"></param>
         /// <returns></returns>
-        public int HN3508_GetProcess(nint Scanner)
+        public int HN3508_GetProcess(nint scanner)
         {
-            // This checks the parameter that hides the field, not the stored handle. A zero
-            // argument returns -1 even while the class holds a live handle.
-            if (Scanner == IntPtr.Zero) return -1;
-            return scannerSetting?.HN3508_GetProcess(Scanner) ?? -1;
+            // This checks the caller's handle, not the stored one. A zero argument returns -1
+            // even while the class holds a live handle.
+            if (scanner == IntPtr.Zero) return -1;
+            return scannerSetting?.HN3508_GetProcess(scanner) ?? -1;
         }
 
         /// <summary>
         /// 卸载 HN3508 SDK
         /// </summary>
-        /// <param name="Scanner"></param>
+        /// <param name="scanner"></param>
         /// <returns></returns>
-        public int HN3508_SDKUnload(nint Scanner)
+        public int HN3508_SDKUnload(nint scanner)
         {
             // As with HN3508_GetProcess, the guard applies to the caller's handle argument, and
             // the field is left untouched.
-            if (Scanner == IntPtr.Zero) return -1;
-            return scannerSetting?.HN3508_SDKUnload(Scanner) ?? -1;
+            if (scanner == IntPtr.Zero) return -1;
+            return scannerSetting?.HN3508_SDKUnload(scanner) ?? -1;
         }
         #endregion
     }

@@ -2,7 +2,7 @@ namespace BradeRia.Models.DeviceSettingDto
 {
     /// <summary>
     /// The scanner settings by command name. The numbers are sent to the SDK as the query and
-    /// barcode type, and ScannerHelper.GetBarcodeData tests 13, 14, 15, 126, 138 and 139 by number.
+    /// barcode type.
     /// </summary>
     public enum CommandItemType
     {
