@@ -145,21 +145,21 @@ namespace BradeRia.ViewModels.Pages
             // The key is "ID_STLIST_" followed by the property name. If a key changes here, the
             // matching CommandItemType member and TS_Checked handler must change with it, or the
             // loaded switch and the recorded command refer to different options.
-            PDFENA = XmlDataService.GetCommandForToggleSwitch($"ID_STLIST_PDFENA", device.Link);
-            MPDENA = XmlDataService.GetCommandForToggleSwitch($"ID_STLIST_MPDENA", device.Link);
-            QRCENA = XmlDataService.GetCommandForToggleSwitch($"ID_STLIST_QRCENA", device.Link);
-            QRCINV = XmlDataService.GetCommandForToggleSwitch($"ID_STLIST_QRCINV", device.Link);
-            QRCMCR = XmlDataService.GetCommandForToggleSwitch($"ID_STLIST_QRCMCR", device.Link);
-            QRCMINV = XmlDataService.GetCommandForToggleSwitch($"ID_STLIST_QRCMINV", device.Link);
-            DMCENA = XmlDataService.GetCommandForToggleSwitch($"ID_STLIST_DMCENA", device.Link);
-            DMCDOU = XmlDataService.GetCommandForToggleSwitch($"ID_STLIST_DMCDOU", device.Link);
-            DMCINV = XmlDataService.GetCommandForToggleSwitch($"ID_STLIST_DMCINV", device.Link);
-            AZTENA = XmlDataService.GetCommandForToggleSwitch($"ID_STLIST_AZTENA", device.Link);
-            AZTINV = XmlDataService.GetCommandForToggleSwitch($"ID_STLIST_AZTINV", device.Link);
-            HXENA = XmlDataService.GetCommandForToggleSwitch($"ID_STLIST_HXENA", device.Link);
-            HXINV = XmlDataService.GetCommandForToggleSwitch($"ID_STLIST_HXINV", device.Link);
-            MXCENA = XmlDataService.GetCommandForToggleSwitch($"ID_STLIST_MXCENA", device.Link);
-            GMCENA = XmlDataService.GetCommandForToggleSwitch($"ID_STLIST_GMCENA", device.Link);
+            PDFENA = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_PDFENA", device.Link);
+            MPDENA = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_MPDENA", device.Link);
+            QRCENA = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_QRCENA", device.Link);
+            QRCINV = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_QRCINV", device.Link);
+            QRCMCR = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_QRCMCR", device.Link);
+            QRCMINV = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_QRCMINV", device.Link);
+            DMCENA = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_DMCENA", device.Link);
+            DMCDOU = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_DMCDOU", device.Link);
+            DMCINV = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_DMCINV", device.Link);
+            AZTENA = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_AZTENA", device.Link);
+            AZTINV = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_AZTINV", device.Link);
+            HXENA = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_HXENA", device.Link);
+            HXINV = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_HXINV", device.Link);
+            MXCENA = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_MXCENA", device.Link);
+            GMCENA = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_GMCENA", device.Link);
         }
 
         /// <summary>

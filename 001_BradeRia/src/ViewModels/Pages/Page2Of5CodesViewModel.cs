@@ -135,13 +135,13 @@ public partial class Page2Of5CodesViewModel : PageViewModelBase
         // runs through and sets the switches to off and the selections to null.
         if (dcmds == null || cs == null) return;
 
-        if (I25ENA is { } sb1)
+        if (I25ENA is { } i25ena)
         {
             // A value in dcmds overrides one in cs, and the switch falls back to off when neither
             // has an entry. Convert.ToBoolean accepts only "True" or "False" in any letter case
             // and throws FormatException for other text, such as "1". The toggle handlers write
             // "True" or "False", so their values read back correctly.
-            sb1.Checked =
+            i25ena.Checked =
                 Convert.ToBoolean((dcmds.FirstOrDefault(a => a.Name == CommandItemType._I25ENA.ToString()) ??
                                   cs.FirstOrDefault(a => a.Name == CommandItemType._I25ENA.ToString()))
                                       ?.Value ??
@@ -160,9 +160,9 @@ public partial class Page2Of5CodesViewModel : PageViewModelBase
                            dcmds.Any(a => a.Name == CommandItemType._I25TPB.ToString() && a.Value == f.Key)) ??
                        I25TPBS?.FirstOrDefault(f =>
                            cs.Any(a => a.Name == CommandItemType._I25TPB.ToString() && a.Value == f.Key));
-        if (M25ENA is { } sb2)
+        if (M25ENA is { } m25ena)
         {
-            sb2.Checked =
+            m25ena.Checked =
                 Convert.ToBoolean((dcmds.FirstOrDefault(a => a.Name == CommandItemType._M25ENA.ToString()) ??
                                   cs.FirstOrDefault(a => a.Name == CommandItemType._M25ENA.ToString()))
                                       ?.Value ??
@@ -176,18 +176,18 @@ public partial class Page2Of5CodesViewModel : PageViewModelBase
                            dcmds.Any(a => a.Name == CommandItemType._M25TPB.ToString() && a.Value == f.Key)) ??
                        M25TPBS?.FirstOrDefault(f =>
                            cs.Any(a => a.Name == CommandItemType._M25TPB.ToString() && a.Value == f.Key));
-        if (L25ENA is { } sb3)
+        if (L25ENA is { } l25ena)
         {
-            sb3.Checked =
+            l25ena.Checked =
                 Convert.ToBoolean((dcmds.FirstOrDefault(a => a.Name == CommandItemType._L25ENA.ToString()) ??
                                   cs.FirstOrDefault(a => a.Name == CommandItemType._L25ENA.ToString()))
                                       ?.Value ??
                                   "false");
         }
 
-        if (S25ENA is { } sb4)
+        if (S25ENA is { } s25ena)
         {
-            sb4.Checked =
+            s25ena.Checked =
                 Convert.ToBoolean((dcmds.FirstOrDefault(a => a.Name == CommandItemType._S25ENA.ToString()) ??
                                   cs.FirstOrDefault(a => a.Name == CommandItemType._S25ENA.ToString()))
                                       ?.Value ??

@@ -108,14 +108,14 @@ namespace BradeRia.ViewModels.Pages
         {
             C11ENA = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_C11ENA", device.Link);
 
-            var C11CHKS = XmlDataService.GetCommandForKeyValue("ID_STLIST_C11CHK", device.Link);
+            var c11chks = XmlDataService.GetCommandForKeyValue("ID_STLIST_C11CHK", device.Link);
             // A list is only replaced when the XML returns one. A null result keeps the options of
             // the previously loaded device.
-            if (C11CHKS != null)
+            if (c11chks != null)
             {
                 // Clear before AddRange so that reloading does not append duplicate options.
-                this.C11CHKS.Clear();
-                this.C11CHKS.AddRange(C11CHKS);
+                C11CHKS.Clear();
+                C11CHKS.AddRange(c11chks);
             }
             C11TCK = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_C11TCK", device.Link);
 
@@ -124,17 +124,17 @@ namespace BradeRia.ViewModels.Pages
             _128FNC1 = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_128FNC1", device.Link);
             _128FNC4 = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_128FNC4", device.Link);
             C39ENA = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_C39ENA", device.Link);
-            var C39CHK = XmlDataService.GetCommandForKeyValue("ID_STLIST_C39CHK", device.Link);
-            if (C39CHK != null)
+            var c39chks = XmlDataService.GetCommandForKeyValue("ID_STLIST_C39CHK", device.Link);
+            if (c39chks != null)
             {
-                this.C39CHKS.Clear();
-                this.C39CHKS.AddRange(C39CHK);
+                C39CHKS.Clear();
+                C39CHKS.AddRange(c39chks);
             }
-            var C39PBTKVS = XmlDataService.GetCommandForKeyValue("ID_STLIST_C39PBT", device.Link);
-            if (C39PBTKVS != null)
+            var c39pbts = XmlDataService.GetCommandForKeyValue("ID_STLIST_C39PBT", device.Link);
+            if (c39pbts != null)
             {
                 C39PBTS.Clear();
-                C39PBTS.AddRange(C39PBTKVS);
+                C39PBTS.AddRange(c39pbts);
             }
             C39ASC = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_C39ASC", device.Link);
             C39E32 = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_C39E32", device.Link);

@@ -46,7 +46,7 @@ public partial class PageCommandCenterViewModel : PageViewModelBase
         if (deviceDetail.COM == null) return;
         // The history is cleared and the scanner closed only when the device differs from the last
         // one, so reloading the same device keeps the history.
-        if (!(_deviceDetail == deviceDetail))
+        if (_deviceDetail != deviceDetail)
         {
             ComdRecoding = "";
             _scannerSetting.CloseScanner();
@@ -55,12 +55,12 @@ public partial class PageCommandCenterViewModel : PageViewModelBase
         if (deviceDetail is not null)
         {
             _deviceDetail = deviceDetail;
-            var ls=_deviceDetail.COM;
-            var md = _deviceDetail.Name;
+            var comPort = _deviceDetail.COM;
+            var model = _deviceDetail.Name;
             // The port number is taken by dropping the first three characters of the COM name,
             // e.g. "COM12" gives "12". The baud rate is fixed at 9600.
-            var s = $"protocol=virtual serial port,model={md},serialport={new string(ls.Skip(3).ToArray())},baudrate=9600";
-            _scannerSetting.OpenScanner(s);
+            var openOptions = $"protocol=virtual serial port,model={model},serialport={new string(comPort.Skip(3).ToArray())},baudrate=9600";
+            _scannerSetting.OpenScanner(openOptions);
         }
     }
 

@@ -38,17 +38,17 @@ public class PageCommunicationsViewModel : PageViewModelBase
     public override void LoadXmlSetting(DeviceDetails device)
     {
         // For wired devices, interface keys 3, 6, 7 and 8 are removed before the list is shown.
-        List<KeyValueBase> list_interf = XmlDataService.GetCommandForKeyValue("ID_STLIST_INTERF", device.Link);
-        if (device.Type == "Wired" && list_interf != null)
+        List<KeyValueBase> interfs = XmlDataService.GetCommandForKeyValue("ID_STLIST_INTERF", device.Link);
+        if (device.Type == "Wired" && interfs != null)
         {
-            var removeItems = list_interf.Where(t => t.Key == "3" || t.Key == "6" || t.Key == "7"||t.Key=="8").ToList();
-            list_interf.Remove(removeItems);
+            var removeItems = interfs.Where(t => t.Key == "3" || t.Key == "6" || t.Key == "7"||t.Key=="8").ToList();
+            interfs.Remove(removeItems);
         }
 
-        if (list_interf != null)
+        if (interfs != null)
         {
             INTERFS.Clear();
-            INTERFS.AddRange(list_interf);
+            INTERFS.AddRange(interfs);
         }
     }
 

@@ -83,23 +83,23 @@ namespace BradeRia.ViewModels.Pages
             ScannerSetting = scannerSetting;
             _scannerHelper = scannerHelper;
             _logHelper = logHelper;
-            _logHelper.Init(System.IO.Path.Combine("", "Logs\\PageIMAGINGViewModel"), "PageIMAGINGViewModel", ".log");
+            _logHelper.Init("Logs\\PageIMAGINGViewModel", "PageIMAGINGViewModel", ".log");
             // Turning continuous capture on or off also sets IsGetImage to match, on the UI
             // thread.
             this.WhenAnyValue(x => x.IsClickAble)
                 .ObserveOn(RxApp.MainThreadScheduler)
-                .Subscribe(IsClickAble =>
+                .Subscribe(isClickAble =>
                 {
-                    IsGetImage = IsClickAble;
+                    IsGetImage = isClickAble;
                 });
             // Setting Select All copies the flag onto every image held at that moment. Images
             // added later keep their own Selected value.
             this.WhenAnyValue(x => x.IsSelectedAll)
                 .ObserveOn(RxApp.MainThreadScheduler)
-                .Subscribe(IsSelectedAll =>
+                .Subscribe(isSelectedAll =>
                 {
                      
-                        ImageBitmapList.ToList().ForEach(x => x.Selected = IsSelectedAll);
+                        ImageBitmapList.ToList().ForEach(x => x.Selected = isSelectedAll);
                      
                 });
         }
@@ -130,7 +130,7 @@ namespace BradeRia.ViewModels.Pages
                 {
                     // IsGetImage stays false for the whole run and is set back to true at the end.
                     IsGetImage = false;
-                    int imgmol=1;
+                    int scanMode=1;
                     if (_deviceDetail != null)
                     {
                         string commdev = _deviceDetail.COM;
@@ -145,11 +145,11 @@ namespace BradeRia.ViewModels.Pages
 
                         string comopt = "protocol=virtual serial port,model=2208,serialport=" + commdev.ToUpper().Replace("COM", "") + ",baudrate=9600";
                         ScannerSetting.CloseScanner();
-                        int a = ScannerSetting.OpenScanner(comopt);
+                        ScannerSetting.OpenScanner(comopt);
                         Task.Delay(500).Wait();
                         // The current scan mode is read here so it can be restored after capture.
                         // int.Parse throws if the stored value is not an integer.
-                        imgmol = int.Parse(_scannerHelper.GetIntCommandItem(CommandItemType._SCNMOD).Value);
+                        scanMode = int.Parse(_scannerHelper.GetIntCommandItem(CommandItemType._SCNMOD).Value);
                         Task.Delay(500).Wait();
                         // Trigger mode 1 and LED level 10 are sent before the image read. The 500
                         // ms waits give each command time to settle on the port.
@@ -173,9 +173,9 @@ namespace BradeRia.ViewModels.Pages
                                     result = new Bitmap(stream);
                                     ImageBitmap = new ImageSaveModel() { Image = result };
                                 }
-                                catch (Exception xc)
+                                catch (Exception ex)
                                 {
-                                    Console.WriteLine("创建图像发送错误" + xc.Message);
+                                    Console.WriteLine("创建图像发送错误" + ex.Message);
                                 }
                                 finally
                                 {
@@ -185,11 +185,11 @@ namespace BradeRia.ViewModels.Pages
                                     Task.Delay(2000).Wait();
                                 }
                         }
-                        // The port is reopened only to restore the trigger mode saved in imgmol,
+                        // The port is reopened only to restore the trigger mode saved in scanMode,
                         // then closed again.
                         ScannerSetting.OpenScanner("protocol=virtual serial port,model=2208,serialport=" + commdev.ToUpper().Replace("COM", "") + ",baudrate=9600");
                         Task.Delay(500).Wait();
-                        ScannerSetting.SetTriggerMode(imgmol);
+                        ScannerSetting.SetTriggerMode(scanMode);
                         ScannerSetting.CloseScanner();
                     
                     }
@@ -217,7 +217,7 @@ namespace BradeRia.ViewModels.Pages
                 Task.Run(() =>
                 {
                     IsGetImage = false;
-                    int imgmol = 1;
+                    int scanMode = 1;
                     if (_deviceDetail != null)
                     {
                         string commdev = _deviceDetail.COM;
@@ -227,11 +227,11 @@ namespace BradeRia.ViewModels.Pages
 
                         string comopt = "protocol=virtual serial port,model=2208,serialport=" + commdev.ToUpper().Replace("COM", "") + ",baudrate=9600";
                         ScannerSetting.CloseScanner();
-                        int a = ScannerSetting.OpenScanner(comopt);
+                        ScannerSetting.OpenScanner(comopt);
                         Task.Delay(500).Wait();
                         // The saved mode is restored only after the loop ends, so the device stays
                         // in trigger mode 1 for the whole run.
-                        imgmol = int.Parse(_scannerHelper.GetIntCommandItem(CommandItemType._SCNMOD).Value);
+                        scanMode = int.Parse(_scannerHelper.GetIntCommandItem(CommandItemType._SCNMOD).Value);
                         Task.Delay(500).Wait();
                         ScannerSetting.SetTriggerMode(1);
                         Task.Delay(500).Wait();
@@ -257,9 +257,9 @@ namespace BradeRia.ViewModels.Pages
                                     ImageBitmap = new ImageSaveModel() { Image = result };
 
                                 }
-                                catch (Exception xc)
+                                catch (Exception ex)
                                 {
-                                    Console.WriteLine("创建图像发送错误" + xc.Message);
+                                    Console.WriteLine("创建图像发送错误" + ex.Message);
                                 }
                                 finally
                                 {
@@ -274,7 +274,7 @@ namespace BradeRia.ViewModels.Pages
 
 
                         Task.Delay(500).Wait();
-                        ScannerSetting.SetTriggerMode(imgmol);
+                        ScannerSetting.SetTriggerMode(scanMode);
                         ScannerSetting.CloseScanner();
                     }
                     IsGetImage = true;
@@ -306,7 +306,7 @@ namespace BradeRia.ViewModels.Pages
                     // A folder named by the second, for example 20240101-093005, keeps each save
                     // apart. Two saves in the same second write into the same folder.
                     string timestamp = DateTime.Now.ToString("yyyyMMdd-HHmmss");
-                    string newFolderPath = System.IO.Path.Combine((folder as IStorageFolder).Path.LocalPath, timestamp);
+                    string newFolderPath = System.IO.Path.Combine(folder.Path.LocalPath, timestamp);
                     System.IO.Directory.CreateDirectory(newFolderPath);
                    
                     // Files are numbered 1.png, 2.png and so on, in list order with newest first,
@@ -340,14 +340,14 @@ namespace BradeRia.ViewModels.Pages
         {
             if(bitmap != null)
             {
-                ImageSaveModel a = new ImageSaveModel() { Image = bitmap };
+                ImageSaveModel imageItem = new ImageSaveModel() { Image = bitmap };
                 // At most ten images are kept. When the list is full, the oldest one, which is
                 // last, is disposed and dropped before the new one goes in at the front.
                 if (ImageBitmapList.Count>= 10) {
                     ImageBitmapList[^1].Image?.Dispose();
                     ImageBitmapList.RemoveAt(ImageBitmapList.Count -1);
                 }
-                ImageBitmapList.Insert(0, a);
+                ImageBitmapList.Insert(0, imageItem);
             }
         }
     }

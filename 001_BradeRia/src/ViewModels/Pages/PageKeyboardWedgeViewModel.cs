@@ -113,30 +113,24 @@ public class PageKeyboardWedgeViewModel : PageViewModelBase
         // The device's saved value wins; the default list is consulted only when no item matches a
         // saved command. An item is picked only if its Key equals a command Value, so an unknown
         // value leaves the selection null.
-        var selectKBWCTY = KBWCTYS?.FirstOrDefault(f =>
+        SelectKBWCTY = KBWCTYS?.FirstOrDefault(f =>
             dcmds.Any(a => a.Name == CommandItemType._KBWCTY.ToString() && a.Value == f.Key)) ??
                            KBWCTYS?.FirstOrDefault(f =>
                                cs.Any(a => a.Name == CommandItemType._KBWCTY.ToString() && a.Value == f.Key));
-
-        SelectKBWCTY = selectKBWCTY;
         
-        var selectKBWFKM = KBWFKMS?.FirstOrDefault(f =>
+        SelectKBWFKM = KBWFKMS?.FirstOrDefault(f =>
             dcmds.Any(a => a.Name == CommandItemType._KBWFKM.ToString() && a.Value == f.Key)) ??
                            KBWFKMS?.FirstOrDefault(f =>
                                cs.Any(a => a.Name == CommandItemType._KBWFKM.ToString() && a.Value == f.Key));
-        SelectKBWFKM = selectKBWFKM;
 
-        var selectKBWCAS = KBWCASS?.FirstOrDefault(f =>
+        SelectKBWCAS = KBWCASS?.FirstOrDefault(f =>
             dcmds.Any(a => a.Name == CommandItemType._KBWCAS.ToString() && a.Value == f.Key)) ??
                            KBWCASS?.FirstOrDefault(f =>
                                cs.Any(a => a.Name == CommandItemType._KBWCAS.ToString() && a.Value == f.Key));
-        SelectKBWCAS = selectKBWCAS;
         // Falls back from saved to default command, then to the current field, so a missing delay
         // keeps "2" on first load.
-        var sKBWDLY = (dcmds.FirstOrDefault(a => a.Name == CommandItemType._KBWDLY.ToString()) ??
+        KBWDLY = (dcmds.FirstOrDefault(a => a.Name == CommandItemType._KBWDLY.ToString()) ??
                        cs.FirstOrDefault(a => a.Name == CommandItemType._KBWDLY.ToString()))?.Value ?? _KBWDLY;
-
-        KBWDLY = sKBWDLY;
     }
 
 

@@ -74,19 +74,19 @@ namespace BradeRia.ViewModels.Pages
             // The toggle object is replaced on each load, so InitSetting must run after this to
             // set its Checked state.
             MSIENA = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_MSIENA", device.Link);
-            var ms_msichk = XmlDataService.GetCommandForKeyValue("ID_STLIST_MSICHK", device.Link);
+            var msichks = XmlDataService.GetCommandForKeyValue("ID_STLIST_MSICHK", device.Link);
             // A null result keeps the options from an earlier load instead of emptying the list.
-            if (ms_msichk != null)
+            if (msichks != null)
             {
                 MSICHKS.Clear();
-                MSICHKS.AddRange(ms_msichk);
+                MSICHKS.AddRange(msichks);
             }
             MSITCK = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_MSITCK", device.Link);
-            var ms_msicda = XmlDataService.GetCommandForKeyValue("ID_STLIST_MSICDA", device.Link);
-            if (ms_msicda != null)
+            var msicdas = XmlDataService.GetCommandForKeyValue("ID_STLIST_MSICDA", device.Link);
+            if (msicdas != null)
             {
                 MSICDAS.Clear();
-                MSICDAS.AddRange(ms_msicda);
+                MSICDAS.AddRange(msicdas);
             }
         }
 

@@ -40,13 +40,13 @@ public class PageRS232SettingsViewModel : PageViewModelBase
     {
         XmlDataService = xmlDataService;
         // WhenAnyValue emits the current value on subscribe, so the initial null arrives at once;
-        // Select232BADS returns early on null rather than sending an empty command.
+        // DoSelect_232BADS returns early on null rather than sending an empty command.
         this.WhenAnyValue(x => x.Select_232BADS)
             .ObserveOn(RxApp.MainThreadScheduler)
-            .Subscribe(Select232BADS);
+            .Subscribe(DoSelect_232BADS);
         this.WhenAnyValue(x => x.Select_232PARS)
             .ObserveOn(RxApp.MainThreadScheduler)
-            .Subscribe(Select232PARS);
+            .Subscribe(DoSelect_232PARS);
     }
 
     public override void LoadXmlSetting(DeviceDetails device)
@@ -68,7 +68,7 @@ public class PageRS232SettingsViewModel : PageViewModelBase
         }
     }
 
-    private void Select232BADS(KeyValueBase keyValue)
+    private void DoSelect_232BADS(KeyValueBase keyValue)
     {
         // Null is skipped, so clearing the selection never reports a command.
         if (keyValue == null) return;
@@ -80,7 +80,7 @@ public class PageRS232SettingsViewModel : PageViewModelBase
         });
     }
 
-    private void Select232PARS(KeyValueBase keyValue)
+    private void DoSelect_232PARS(KeyValueBase keyValue)
     {
         if (keyValue == null) return;
         AddOrDeleteCommandItem?.Invoke(new CommandItem

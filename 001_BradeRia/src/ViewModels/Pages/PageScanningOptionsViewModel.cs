@@ -27,7 +27,7 @@ namespace BradeRia.ViewModels.Pages
         private ToggleSwitchBase _BSSSWV;
         private bool _isWirelessDevice;
         private readonly XmlDataService XmlDataService;
-        public GlobalVariable _globalVariable;
+        public GlobalVariable GlobalVariable;
         public KeyValueBase SelectSCNMOD
         {
             get => _selectSCNMOD;
@@ -87,14 +87,14 @@ namespace BradeRia.ViewModels.Pages
                     // the localized input error.
                     if (!Regex.IsMatch(RRDDUR, @"^\d{4}$"))
                     {
-                        return "ID_INPUT_ERROR".GetLanguage(_globalVariable);
+                        return "ID_INPUT_ERROR".GetLanguage(GlobalVariable);
                     }
                 }
                 if (columnName == "ORTSET")
                 {
                     if (!Regex.IsMatch(ORTSET, @"^\d{4}$"))
                     {
-                        return "ID_INPUT_ERROR".GetLanguage(_globalVariable);
+                        return "ID_INPUT_ERROR".GetLanguage(GlobalVariable);
                     }
                 }
                 return null; // 如果没有错误，则返回 null
@@ -173,7 +173,7 @@ namespace BradeRia.ViewModels.Pages
         public PageScanningOptionsViewModel(XmlDataService xmlDataService, GlobalVariable globalVariable)
         {
             XmlDataService = xmlDataService;
-            _globalVariable = globalVariable;
+            GlobalVariable = globalVariable;
             // 监听扫描模式选择变化
             this.WhenAnyValue(x => x.SelectSCNMOD)
                 .ObserveOn(RxApp.MainThreadScheduler)
@@ -219,19 +219,19 @@ namespace BradeRia.ViewModels.Pages
         /// </summary>
         public override void LoadXmlSetting(DeviceDetails device)
         {
-            var skmmds = XmlDataService.GetCommandForKeyValue("ID_STLIST_SCNMOD", device.Link);
-            if (skmmds is not null)
+            var scnmods = XmlDataService.GetCommandForKeyValue("ID_STLIST_SCNMOD", device.Link);
+            if (scnmods is not null)
             {
                 // Each list is cleared only when the profile returns a new one. A null result
                 // keeps the options already loaded.
                 SCNMODS.Clear();
-                SCNMODS.AddRange(skmmds);
+                SCNMODS.AddRange(scnmods);
             }
-            var words = XmlDataService.GetCommandForKeyValue("ID_STLIST_NOMR", device.Link);
-            if (words is not null)
+            var nomrs = XmlDataService.GetCommandForKeyValue("ID_STLIST_NOMR", device.Link);
+            if (nomrs is not null)
             {
                 NOMRS.Clear();
-                NOMRS.AddRange(words);
+                NOMRS.AddRange(nomrs);
             }
             var msfrars = XmlDataService.GetCommandForKeyValue("ID_STLIST_MSFRAR", device.Link);
             if (msfrars is not null)
@@ -242,11 +242,11 @@ namespace BradeRia.ViewModels.Pages
             // This can be null when the profile has no such switch, so InitSetting checks it
             // before use.
             CENTERAIM = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_CENTERAIM", device.Link);
-            var scsns = XmlDataService.GetCommandForKeyValue("ID_STLIST_SCREENSCAN", device.Link);
-            if (scsns is not null)
+            var screenscans = XmlDataService.GetCommandForKeyValue("ID_STLIST_SCREENSCAN", device.Link);
+            if (screenscans is not null)
             {
                 SCREENSCANS.Clear();
-                SCREENSCANS.AddRange(scsns);
+                SCREENSCANS.AddRange(screenscans);
             }
             BSSSWV = XmlDataService.GetCommandForToggleSwitch("ID_STLIST_BSSSWV", device.Link);
             // 判断是有线还是无线，无线打开以下两个选项

@@ -153,7 +153,7 @@ namespace BradeRia.ViewModels.Pages
         public bool _Select1DTabItem = true;
         public bool BarCodeSelected { get; set; } = true;
         #endregion
-        public DeviceDetails _device { get; set; }
+        public DeviceDetails Device { get; set; }
         /// <summary>
         /// This is the starting slider value for all three scales. With the formula below, 1.5
         /// shows images at three quarters of their base size.
@@ -192,7 +192,7 @@ namespace BradeRia.ViewModels.Pages
 
             // The log path is relative, so the file lands under Logs beneath the process's current
             // directory.
-            _logHelper.Init(Path.Combine("", "Logs\\" + "PageSettingsCodeViewModel"), "PageSettingsCodeViewModel", ".log");
+            _logHelper.Init("Logs\\PageSettingsCodeViewModel", "PageSettingsCodeViewModel", ".log");
 
             #region 初始化值
             //图片缩放系数
@@ -240,7 +240,7 @@ namespace BradeRia.ViewModels.Pages
                     BarCode1DPathList.Clear();
                 }
                 #endregion
-                var gv = App.Host.Services.GetRequiredService<GlobalVariable>();
+                var globalVariable = App.Host.Services.GetRequiredService<GlobalVariable>();
                 foreach (var item in SelectCommands)
                 {
                     // 创建条码对象
@@ -275,7 +275,7 @@ namespace BradeRia.ViewModels.Pages
                         {
                             BarCodeImageBitmap = new Bitmap(stream),
                             BarCodeText = BufferHelper.ByteToHEXString(bytes),
-                            Description = ("ID_FRDTEXT" + item.Name).GetLanguage(gv)
+                            Description = ("ID_FRDTEXT" + item.Name).GetLanguage(globalVariable)
                         });
                         stream.Dispose();
                     }
@@ -314,17 +314,17 @@ namespace BradeRia.ViewModels.Pages
                     BarCode2DPathList.Clear();
                 }
                 #endregion
-                var gv = App.Host.Services.GetRequiredService<GlobalVariable>();
+                var globalVariable = App.Host.Services.GetRequiredService<GlobalVariable>();
                 foreach (var item in SelectCommands)
                 {
                     // 创建条码对象
-                    using (QRCodeGenerator QRGenerator = new QRCodeGenerator())
+                    using (QRCodeGenerator qrGenerator = new QRCodeGenerator())
                     {
                         byte[] bytes = _scannerHelper.GetBarcodeData(item);
 
                         // Error correction level H is used. It gives the most redundancy at the
                         // cost of a denser symbol for the same data.
-                        QRCodeData qrCodeData = QRGenerator.CreateQrCode(System.Text.Encoding.UTF8.GetString(bytes), ECCLevel.H);
+                        QRCodeData qrCodeData = qrGenerator.CreateQrCode(System.Text.Encoding.UTF8.GetString(bytes), ECCLevel.H);
                         // Every QR image is rendered on a fixed 300 x 300 canvas. The white clear
                         // underneath gives the code its background.
                         var imageInfo = new SKImageInfo(300, 300);
@@ -343,7 +343,7 @@ namespace BradeRia.ViewModels.Pages
                                 {
                                     BarCodeImageBitmap = new Bitmap(stream),
                                     BarCodeText = BufferHelper.ByteToHEXString(bytes),
-                                    Description = ("ID_FRDTEXT" + item.Name).GetLanguage(gv)
+                                    Description = ("ID_FRDTEXT" + item.Name).GetLanguage(globalVariable)
                                 });
                                 // This property is overwritten on each pass, so after the loop it
                                 // holds the hex of the last selected command only. An empty
@@ -393,7 +393,7 @@ namespace BradeRia.ViewModels.Pages
                     doc.Pages[DtPageNum].Canvas.DrawString("Date Built:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), font, new PdfSolidBrush(PdfRGBColor.Empty), 100, (float)DtY);
                     DtY += 12;
                     //写入产品名
-                    doc.Pages[DtPageNum].Canvas.DrawString("Product:" + _device.Name, font, new PdfSolidBrush(PdfRGBColor.Empty), 100, (float)DtY);
+                    doc.Pages[DtPageNum].Canvas.DrawString("Product:" + Device.Name, font, new PdfSolidBrush(PdfRGBColor.Empty), 100, (float)DtY);
                     DtY += 12;
                     //写入备注
                     doc.Pages[DtPageNum].Canvas.DrawString("Comments:" + BarCode2DComments, font, new PdfSolidBrush(PdfRGBColor.Empty), 100, (float)DtY);
@@ -438,7 +438,7 @@ namespace BradeRia.ViewModels.Pages
                     doc.Pages[DtPageNum].Canvas.DrawString("Date Built:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), font, new PdfSolidBrush(PdfRGBColor.Empty), 100, (float)DtY);
                     DtY += 12;
                     //写入产品名
-                    doc.Pages[DtPageNum].Canvas.DrawString("Product:" + _device.Name, font, new PdfSolidBrush(PdfRGBColor.Empty), 100, (float)DtY);
+                    doc.Pages[DtPageNum].Canvas.DrawString("Product:" + Device.Name, font, new PdfSolidBrush(PdfRGBColor.Empty), 100, (float)DtY);
                     DtY += 12;
                     //写入备注
                     doc.Pages[DtPageNum].Canvas.DrawString("Comments:" + BarCode1DComments, font, new PdfSolidBrush(PdfRGBColor.Empty), 100, (float)DtY);
@@ -533,7 +533,7 @@ namespace BradeRia.ViewModels.Pages
                     //写入标题
                     paragraph.AppendText("TiTle:" + BarCode2DTitle + "\n");
                     paragraph.AppendText("Date Built:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\n");
-                    paragraph.AppendText("Product:" + _device.Name + "\n");
+                    paragraph.AppendText("Product:" + Device.Name + "\n");
                     paragraph.AppendText("Comments:" + BarCode2DComments + "\n\n");
 
                     var sb2D = new StringBuilder();
@@ -574,7 +574,7 @@ namespace BradeRia.ViewModels.Pages
                     //写入标题
                     paragraph.AppendText("TiTle:" + BarCode1DTitle + "\n");
                     paragraph.AppendText("Date Built:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\n");
-                    paragraph.AppendText("Product:" + _device.Name + "\n");
+                    paragraph.AppendText("Product:" + Device.Name + "\n");
                     paragraph.AppendText("Comments:" + BarCode1DComments + "\n\n");
 
                     var sb1D = new StringBuilder();
@@ -663,7 +663,7 @@ namespace BradeRia.ViewModels.Pages
         {
             // The device is stored for the Product line in exports. It must be loaded before
             // exporting, because both exports read its Name.
-            _device = device;
+            Device = device;
         }
         /// <summary>
         /// Only the first sequence is used. The available commands are replaced wholesale, and the

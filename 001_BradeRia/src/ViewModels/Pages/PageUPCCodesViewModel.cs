@@ -177,29 +177,29 @@ namespace BradeRia.ViewModels.Pages
             UPAAD5 = XmlDataService.GetCommandForToggleSwitch(ST_LIST.ID_STLIST_UPAAD5.ToString(), device.Link);
             MHUPAAD5 = XmlDataService.GetCommandForToggleSwitch(ST_LIST.ID_STLIST_MHUPAAD2OF5.ToString(), device.Link);
 
-            var UPACHK = XmlDataService.GetCommandForKeyValue(ST_LIST.ID_STLIST_UPACHK.ToString(), device.Link);
+            var upachks = XmlDataService.GetCommandForKeyValue(ST_LIST.ID_STLIST_UPACHK.ToString(), device.Link);
             // A null result leaves the previous options in place. A non-null result replaces them
             // completely, so options from a prior device do not remain.
-            if (UPACHK != null)
+            if (upachks != null)
             {
                 UPACHKS.Clear();
-                UPACHKS.AddRange(UPACHK);
+                UPACHKS.AddRange(upachks);
             }
 
-            var UPAPRE = XmlDataService.GetCommandForKeyValue(ST_LIST.ID_STLIST_UPAPRE.ToString(), device.Link);
-            if (UPAPRE != null)
+            var upapres = XmlDataService.GetCommandForKeyValue(ST_LIST.ID_STLIST_UPAPRE.ToString(), device.Link);
+            if (upapres != null)
             {
                 UPAPRES.Clear();
-                UPAPRES.AddRange(UPAPRE);
+                UPAPRES.AddRange(upapres);
             }
 
             UPEENA = XmlDataService.GetCommandForToggleSwitch(ST_LIST.ID_STLIST_UPEENA.ToString(), device.Link);
 
-            var UPECHK = XmlDataService.GetCommandForKeyValue(ST_LIST.ID_STLIST_UPECHK.ToString(), device.Link);
-            if (UPECHK != null)
+            var upechks = XmlDataService.GetCommandForKeyValue(ST_LIST.ID_STLIST_UPECHK.ToString(), device.Link);
+            if (upechks != null)
             {
                 UPECHKS.Clear();
-                UPECHKS.AddRange(UPECHK);
+                UPECHKS.AddRange(upechks);
             }
 
             UPEAD2 = XmlDataService.GetCommandForToggleSwitch(ST_LIST.ID_STLIST_UPEAD2.ToString(), device.Link);
@@ -208,11 +208,11 @@ namespace BradeRia.ViewModels.Pages
             UPEAD5 = XmlDataService.GetCommandForToggleSwitch(ST_LIST.ID_STLIST_UPEAD5.ToString(), device.Link);
             MHUPEAD5 = XmlDataService.GetCommandForToggleSwitch(ST_LIST.ID_STLIST_MHUPEAD2OF5.ToString(), device.Link);
 
-            var UPEPRE = XmlDataService.GetCommandForKeyValue(ST_LIST.ID_STLIST_UPEPRE.ToString(), device.Link);
-            if (UPEPRE != null)
+            var upepres = XmlDataService.GetCommandForKeyValue(ST_LIST.ID_STLIST_UPEPRE.ToString(), device.Link);
+            if (upepres != null)
             {
                 UPEPRES.Clear();
-                UPEPRES.AddRange(UPEPRE);
+                UPEPRES.AddRange(upepres);
             }
 
             // Loaded last, and null if the device list has no such entry. A null switch is skipped
