@@ -12,13 +12,13 @@ namespace BradeRia.Models
         /// <summary>
         /// The parameter order is key, value, minimum, maximum, default.
         /// </summary>
-        public KeyValueBase(string key, string value, string minimum, string maximun, string _default)
+        public KeyValueBase(string key, string value, string minimum, string maximum, string defaultValue)
         {
             Key = key;
             Value = value;
             Minimum = minimum;
-            Maximum = maximun;
-            Default = _default;
+            Maximum = maximum;
+            Default = defaultValue;
         }
 
         /// <summary>

@@ -40,11 +40,11 @@ namespace BradeRia.Models
             // path and suffix.
             if (!logDic.ContainsKey(filename.Replace(".", "_")))
             {
-                CreateLogerInstance(filesavepath, filename.Replace(".", "_"), logsuffix);
+                CreateLoggerInstance(filesavepath, filename.Replace(".", "_"), logsuffix);
             }
         }
 
-        private ILog CreateLogerInstance(string filesavepath, string filename, string logsuffix)
+        private ILog CreateLoggerInstance(string filesavepath, string filename, string logsuffix)
         {
             // Only the message and a newline are written; no timestamp or level is added by this
             // layout.
@@ -96,7 +96,7 @@ namespace BradeRia.Models
                 }
                 // The lock is static, so all instances share it, but Init adds to logDic without
                 // taking it.
-                lock ( _isLock)
+                lock ( _lock)
                 {
 
                     if (!logDic.ContainsKey(name))
@@ -112,7 +112,7 @@ namespace BradeRia.Models
             }
         }
 
-        private static readonly object _isLock = new();
+        private static readonly object _lock = new();
 
         public void WriteDebug(string filename, string text)
         {

@@ -1,6 +1,4 @@
-using Avalonia;
 using Avalonia.Controls;
-using Avalonia.Markup.Xaml;
 
 namespace BradeRia.Views.Pages
 {
@@ -9,13 +7,6 @@ namespace BradeRia.Views.Pages
         public PageMSIPlesseyView()
         {
             InitializeComponent();
-        }
-        /// <summary>
-        /// Loads the paired XAML; without this call the page shows nothing.
-        /// </summary>
-        private void InitializeComponent()
-        {
-            AvaloniaXamlLoader.Load(this);
         }
     }
 }

@@ -6,7 +6,7 @@ namespace BradeRia.Views.Pages
     {
         public PageOCRView()
         {
-            InitializeComponent(true);
+            InitializeComponent();
         }
     }
 }

@@ -4,7 +4,9 @@ namespace BradeRia.Views.Pages
 {
     public partial class PageSettingsCodeView : UserControl
     {
-        public PageSettingsCodeView() { this.InitializeComponent(true);
+        public PageSettingsCodeView()
+        {
+            InitializeComponent();
         }
     }
 }

@@ -5,7 +5,6 @@ using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
 using Avalonia.Controls.Templates;
 using Avalonia.Data;
-using Avalonia.Data.Converters;
 using Avalonia.Layout;
 using Avalonia.Media;
 using BradeRia.Helpers.Localizer;
@@ -25,7 +24,7 @@ public partial class PageDriverLicenseCodeView : UserControl
         var nameScope = new NameScope();
         // The converter is also added to Resources so it can be looked up by key, and the same
         // instance is captured for every byte box below.
-        var byteConverter = (IValueConverter)CreateStringToNullableByteConverter();
+        var byteConverter = CreateStringToNullableByteConverter();
         Resources.Add("StringToNullableByteConverter", byteConverter);
 
         void SetLocalizedText(TextBlock textBlock, string key)
