@@ -21,10 +21,9 @@ namespace BradeRia.Helpers.ScannerSettings
         {
             _logHelper = logHelper;
             // 初始化日志,设置日志的路径和文件名
-            string logFilePath = Path.Combine("", "Logs\\ScannerSettingWin");
             // The path is relative, so the log folder is resolved against the process's current
             // working directory, not against the executable's folder.
-            _logHelper.Init(logFilePath, $"ScannerSettingWin", ".log");
+            _logHelper.Init("Logs\\ScannerSettingWin", "ScannerSettingWin", ".log");
         }
 
         #region Private Variables
